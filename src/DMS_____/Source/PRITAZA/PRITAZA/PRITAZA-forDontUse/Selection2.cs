@@ -1,0 +1,270 @@
+namespace PRITAZA
+{
+    using DataGridViewNumericUpDownElements;
+    using System;
+    using System.Collections;
+    using System.Collections.Generic;
+    using System.ComponentModel;
+    using System.Drawing;
+    using System.Threading;
+    using System.Windows.Forms;
+
+    public class Selection2 : Form
+    {
+        private FrmComplicatedAnalysis parent;
+        private IContainer components = null;
+        private ComboBox cboHorizontalAlignment;
+        private Label label2;
+        private Panel panel1;
+        private DataGridView dgv;
+        private Button btnConfirm;
+        private DataGridViewTextBoxColumn colNo;
+        private DataGridViewNumericUpDownColumn Column1;
+        private DataGridViewNumericUpDownColumn Column2;
+        private string userUICulture = Thread.CurrentThread.CurrentUICulture.Name;
+        private List<OverTakeArea> areas = new List<OverTakeArea>();
+        private List<OverTakeArea> areas_temp = new List<OverTakeArea>();
+        private bool selectedLeft = false;
+        private string alen = "";
+
+        public Selection2()
+        {
+            this.InitializeComponent();
+        }
+
+        public Selection2(FrmComplicatedAnalysis parent, bool selectedLeft, string alen)
+        {
+            this.selectedLeft = selectedLeft;
+            this.parent = parent;
+            this.alen = alen;
+            this.InitializeComponent();
+        }
+
+        public Selection2(FrmComplicatedAnalysis parent, bool selectedLeft, List<OverTakeArea> areas, string alen)
+        {
+            this.selectedLeft = selectedLeft;
+            this.parent = parent;
+            this.areas = areas;
+            this.alen = alen;
+            this.InitializeComponent();
+        }
+
+        private void btnConfirm_Click(object sender, EventArgs e)
+        {
+            this.areas.ForEach(i => this.areas_temp.Add(i));
+            this.areas.Clear();
+            try
+            {
+                double num = 0.0;
+                foreach (DataGridViewRow row in (IEnumerable) this.dgv.Rows)
+                {
+                    double num2 = double.Parse(row.Cells[1].Value.ToString());
+                    double num3 = double.Parse(row.Cells[2].Value.ToString());
+                    if (num2 >= num3)
+                    {
+                        string text = (this.userUICulture == "zh-TW") ? "終點要 > 並且 ≠ 起點" : "End point must be more than 0km.";
+                        MessageBox.Show(text);
+                        this.recovery();
+                        return;
+                    }
+                    if (num2 < num)
+                    {
+                        string text2 = (this.userUICulture == "zh-TW") ? "起點要 > 或 = 前一超車區終點" : "Initial point must be more than or equal to end point of previous side bay.";
+                        MessageBox.Show(text2);
+                        this.recovery();
+                        return;
+                    }
+                    num = num3;
+                    if ((num2 > double.Parse(this.alen)) || (num3 > double.Parse(this.alen)))
+                    {
+                        string text3 = (this.userUICulture == "zh-TW") ? "超車區設定超出節線長度" : "Setting of overtake areas is out of the link.";
+                        MessageBox.Show(text3);
+                        this.recovery();
+                        return;
+                    }
+                    OverTakeArea item = new OverTakeArea(num2, num3);
+                    this.areas.Add(item);
+                }
+                if (this.areas.Count == 0)
+                {
+                    string text4 = (this.userUICulture == "zh-TW") ? "您尚未新增任何資料" : "No data is filled in.";
+                    MessageBox.Show(text4);
+                }
+                else
+                {
+                    if (this.selectedLeft)
+                    {
+                        this.parent.overTakeAreaLeft = this.areas;
+                    }
+                    else
+                    {
+                        this.parent.overTakeAreaRight = this.areas;
+                    }
+                    this.areas_temp.Clear();
+                    this.Close();
+                }
+            }
+            catch
+            {
+                string text5 = (this.userUICulture == "zh-TW") ? "輸入欄位有誤,請檢查資料是否正確!" : "Please check the advance setting.";
+                MessageBox.Show(text5);
+            }
+        }
+
+        private void cboHorizontalAlignment_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            this.areas.Clear();
+            foreach (DataGridViewRow row in (IEnumerable) this.dgv.Rows)
+            {
+                try
+                {
+                    double startPoint = double.Parse(row.Cells[1].Value.ToString());
+                    double endPoint = double.Parse(row.Cells[2].Value.ToString());
+                    OverTakeArea item = new OverTakeArea(startPoint, endPoint);
+                    this.areas.Add(item);
+                    continue;
+                }
+                catch
+                {
+                    continue;
+                }
+            }
+
+            this.dgv.Rows.Clear();
+            int selectedIndex = ((ComboBox) sender).SelectedIndex;
+            if (selectedIndex > 0)
+            {
+                for (int i = 1; i <= selectedIndex; i++)
+                {
+                    this.dgv.Rows.Add();
+                    this.dgv.Rows[i - 1].Cells[0].Value = i;
+                }
+            }
+            this.FillInDataToGridView(false);
+        }
+
+        private void FillInDataToGridView(bool inInitialization)
+        {
+            int index = 0;
+            foreach (OverTakeArea area in this.areas)
+            {
+                try
+                {
+                    if (inInitialization)
+                        this.dgv.Rows.Add();
+                    this.dgv.Rows[index].Cells[0].Value = index + 1;
+                    this.dgv.Rows[index].Cells[1].Value = area.startPoint;
+                    this.dgv.Rows[index].Cells[2].Value = area.endPoint;
+                    index++;
+                }
+                catch
+                {
+                    break;
+                }
+            }
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (this.components != null))
+            {
+                this.components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            ComponentResourceManager resources = new ComponentResourceManager(typeof(Selection2));
+            DataGridViewCellStyle style = new DataGridViewCellStyle();
+            this.cboHorizontalAlignment = new ComboBox();
+            this.label2 = new Label();
+            this.panel1 = new Panel();
+            this.dgv = new DataGridView();
+            this.btnConfirm = new Button();
+            this.colNo = new DataGridViewTextBoxColumn();
+            this.Column1 = new DataGridViewNumericUpDownColumn();
+            this.Column2 = new DataGridViewNumericUpDownColumn();
+            this.panel1.SuspendLayout();
+            ((ISupportInitialize) this.dgv).BeginInit();
+            base.SuspendLayout();
+            this.cboHorizontalAlignment.DropDownStyle = ComboBoxStyle.DropDownList;
+            this.cboHorizontalAlignment.FormattingEnabled = true;
+            this.cboHorizontalAlignment.Items.AddRange(new object[] { resources.GetString("cboHorizontalAlignment.Items"), resources.GetString("cboHorizontalAlignment.Items1"), resources.GetString("cboHorizontalAlignment.Items2"), resources.GetString("cboHorizontalAlignment.Items3"), resources.GetString("cboHorizontalAlignment.Items4"), resources.GetString("cboHorizontalAlignment.Items5") });
+            resources.ApplyResources(this.cboHorizontalAlignment, "cboHorizontalAlignment");
+            this.cboHorizontalAlignment.Name = "cboHorizontalAlignment";
+            this.cboHorizontalAlignment.SelectedIndexChanged += new EventHandler(this.cboHorizontalAlignment_SelectedIndexChanged);
+            resources.ApplyResources(this.label2, "label2");
+            this.label2.Name = "label2";
+            this.panel1.Controls.Add(this.dgv);
+            resources.ApplyResources(this.panel1, "panel1");
+            this.panel1.Name = "panel1";
+            this.dgv.AllowUserToAddRows = false;
+            this.dgv.AllowUserToDeleteRows = false;
+            this.dgv.AllowUserToResizeColumns = false;
+            this.dgv.AllowUserToResizeRows = false;
+            this.dgv.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.dgv.Columns.AddRange(new DataGridViewColumn[] { this.colNo, this.Column1, this.Column2 });
+            resources.ApplyResources(this.dgv, "dgv");
+            this.dgv.Name = "dgv";
+            this.dgv.RowHeadersVisible = false;
+            this.dgv.RowTemplate.Height = 0x18;
+            resources.ApplyResources(this.btnConfirm, "btnConfirm");
+            this.btnConfirm.Name = "btnConfirm";
+            this.btnConfirm.UseVisualStyleBackColor = true;
+            this.btnConfirm.Click += new EventHandler(this.btnConfirm_Click);
+            style.Alignment = DataGridViewContentAlignment.MiddleCenter;
+            this.colNo.DefaultCellStyle = style;
+            this.colNo.FillWeight = 78.17261f;
+            resources.ApplyResources(this.colNo, "colNo");
+            this.colNo.Name = "colNo";
+            this.colNo.ReadOnly = true;
+            this.colNo.SortMode = DataGridViewColumnSortMode.NotSortable;
+            this.Column1.AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
+            this.Column1.DecimalPlaces = 2;
+            resources.ApplyResources(this.Column1, "Column1");
+            this.Column1.Increment = new decimal(new int[] { 1, 0, 0, 0x20000 });
+            this.Column1.Maximum = new decimal(new int[] { 20, 0, 0, 0 });
+            this.Column1.Name = "Column1";
+            this.Column1.Resizable = DataGridViewTriState.True;
+            this.Column2.AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
+            this.Column2.DecimalPlaces = 2;
+            resources.ApplyResources(this.Column2, "Column2");
+            this.Column2.Increment = new decimal(new int[] { 1, 0, 0, 0x20000 });
+            this.Column2.Maximum = new decimal(new int[] { 20, 0, 0, 0 });
+            this.Column2.Name = "Column2";
+            this.Column2.Resizable = DataGridViewTriState.True;
+            resources.ApplyResources(this, "$this");
+            base.AutoScaleMode = AutoScaleMode.Font;
+            base.Controls.Add(this.btnConfirm);
+            base.Controls.Add(this.panel1);
+            base.Controls.Add(this.cboHorizontalAlignment);
+            base.Controls.Add(this.label2);
+            this.MaximizeBox = false;
+            base.Name = "Selection2";
+            this.ShowIcon = false;
+            base.Load += new EventHandler(this.Selection2_Load);
+            this.panel1.ResumeLayout(false);
+            ((ISupportInitialize) this.dgv).EndInit();
+            base.ResumeLayout(false);
+            base.PerformLayout();
+        }
+
+        private void recovery()
+        {
+            if (this.selectedLeft)
+                this.parent.overTakeAreaLeft = this.areas_temp;
+            else
+                this.parent.overTakeAreaRight = this.areas_temp;
+        }
+
+        private void Selection2_Load(object sender, EventArgs e)
+        {
+            if (this.areas.Count != 0)
+            {
+                this.FillInDataToGridView(true);
+                this.cboHorizontalAlignment.SelectedIndex = this.areas.Count;
+            }
+        }
+    }
+}
