@@ -5,7 +5,6 @@ using System.Threading;
 using System.IO;
 using System.ComponentModel;
 using System.Linq;
-using Microsoft.VisualBasic.FileIO;
 namespace PRITAZA
 {
     //frmMain:Inherits Form
