@@ -67,6 +67,27 @@ namespace PRITAZA.Tests
             return messages;
         }
 
+        /// <summary>
+        /// The main window as the program starts it: the mode is chosen in the selection dialog, the start-up dialog is closed.
+        /// </summary>
+        public static frmMain Main(bool complex = false, params string[] args)
+        {
+            frmMain main = new frmMain { Args = args };
+            Modal(() => main.Show(), w =>
+            {
+                if (w is FrmSelectionDialog)
+                {
+                    Field<RadioButton>(w, complex ? "rdoComplicatedMode" : "rdoSimpleMode").Checked = true;
+                    Click(w, "btnOK");
+                }
+                else if (w is THCSCommon.frmStartUp)
+                {
+                    w.Close();
+                }
+            });
+            return main;
+        }
+
         public static T Field<T>(object owner, string name)
         {
             for (Type t = owner.GetType(); t != null; t = t.BaseType)
