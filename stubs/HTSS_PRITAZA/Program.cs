@@ -68,7 +68,7 @@ namespace HTSS_PRITAZA
                 w.WriteLine("HTSS_PRITAZA STAND-IN");
                 w.WriteLine();
                 w.WriteLine("LINK STATISTICS");
-                w.WriteLine("LINK FROM TO LENGTH(KM) LANES CAPACITY(VPH) INPUT(VPH) OUTPUT(VPH) DENSITY SPEED V/C");
+                w.WriteLine("LINK FROM TO LENGTH LANES CAPACITY(VPH) INPUT(VPH) OUTPUT(VPH) DENSITY SPEED V/C");
                 for (int i = 0; i < 2; i++)
                     w.WriteLine(string.Format(ic, "{0} {1} {2} {3:F2} 1 {4:F0} {5:F0} {6:F0} {7:F1} {8:F1} {9:F2}", i + 1, 610 + i, 620 + i,
                         links[i].Length, capacity[i], links[i].Node?[1] ?? 0, output[i], output[i] / speed[i], speed[i], output[i] / capacity[i]));

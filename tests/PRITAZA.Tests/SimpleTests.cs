@@ -52,7 +52,7 @@ namespace PRITAZA.Tests
                 Assert.True(Get<Button>(f, "btnAnalysis").Enabled);
                 Get<NumericUpDown>(f, "nudQ60").Value = 800;
                 Assert.Equal("720", Get<TextBox>(f, "txtQ15e").Text);
-                Get<Button>(f, "btnAnalysis").PerformClick();
+                Ui.Click(f, "btnAnalysis");
                 Assert.Equal("822", Get<TextBox>(f, "txtQ15e").Text);
                 Assert.True(Get<Button>(new FrmSimpleAnalysis(main), "btnAnalysis").Enabled);  // a new form takes the main window's mode
                 main.Close();

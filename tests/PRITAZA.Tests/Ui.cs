@@ -21,7 +21,7 @@ namespace PRITAZA.Tests
         static Ui()
         {
             Environment.SetEnvironmentVariable("MONO_IOMAP", "all");
-            Thread thread = new Thread(() => { foreach (Action a in work.GetConsumingEnumerable()) a(); }) { IsBackground = true };
+            Thread thread = new Thread(() => { Thread.CurrentThread.CurrentUICulture = System.Globalization.CultureInfo.InvariantCulture; foreach (Action a in work.GetConsumingEnumerable()) a(); }) { IsBackground = true };
             thread.SetApartmentState(ApartmentState.STA);
             thread.Start();
         }
@@ -55,9 +55,9 @@ namespace PRITAZA.Tests
                         messages.Add((string)text.GetValue(form));
                         form.Close();
                     }
-                    else
+                    else if (onWindow != null)
                     {
-                        onWindow?.Invoke(form);
+                        form.BeginInvoke((Action)(() => onWindow(form)));  // after the tick: a window it opens needs the timer again
                     }
                 }
             };
@@ -98,9 +98,10 @@ namespace PRITAZA.Tests
             throw new MissingFieldException(owner.GetType().Name, name);
         }
 
+        /// <summary>Raises the button's Click as a user's click does, on whatever tab page it stands.</summary>
         public static void Click(object owner, string button)
         {
-            Field<Button>(owner, button).PerformClick();
+            typeof(Button).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Field<Button>(owner, button), new object[] { EventArgs.Empty });
         }
     }
 }

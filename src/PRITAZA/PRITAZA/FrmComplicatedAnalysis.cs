@@ -52,7 +52,7 @@ namespace PRITAZA
             this.Text = strPath;
             if (readFailed)
             {
-                this.Load += (s, e) => this.Close();  //非 PRITAZA 專案檔，不開啟
+                this.Load += (s, e) => this.BeginInvoke((Action)this.Close);  //非 PRITAZA 專案檔，不開啟
             }
         }
 
@@ -257,7 +257,10 @@ namespace PRITAZA
                 g.DrawString(max.ToString(), Font, Brushes.Black, 10, area.Top);
                 g.DrawString(userUICulture == "zh-TW" ? "輸入流率(輛/小時)" : "Input flow (veh/h)", Font, Brushes.Black, area.Left + 200, area.Bottom + 25);
                 g.DrawString(userUICulture == "zh-TW" ? "輸出流率(輛/小時)" : "Output flow (veh/h)", Font, Brushes.Black, area.Left, 5);
-                bmp.Save(path, ImageFormat.Jpeg);
+                using (FileStream fs = File.Create(path))
+                {
+                    bmp.Save(fs, ImageFormat.Jpeg);
+                }
             }
         }
         #endregion

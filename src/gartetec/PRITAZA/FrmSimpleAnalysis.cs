@@ -34,7 +34,7 @@ namespace PRITAZA
             this.Text = strPath;
             if (readFailed)
             {
-                this.Load += (s, e) => this.Close();  //非 PRITAZA 專案檔，不開啟
+                this.Load += (s, e) => this.BeginInvoke((Action)this.Close);  //非 PRITAZA 專案檔，不開啟
             }
         }
 
