@@ -74,7 +74,7 @@ namespace PRITAZA.Tests
                 var messages = Ui.Modal(() => f.SavePRITAZAFiles(path));
                 Assert.Equal(SysFuns.GetContentMsg("Alert-SaveSuccessfully", path, System.Globalization.CultureInfo.CurrentUICulture.Name), messages.Single());
 
-                frmMain main = new frmMain();
+                frmMain main = Ui.Main();
                 main.ProcessParameters(null, new[] { path });
                 FrmSimpleAnalysis g = main.MdiChildren.OfType<FrmSimpleAnalysis>().Single();
                 Assert.Equal(path, g.Text);
@@ -90,6 +90,13 @@ namespace PRITAZA.Tests
                 Assert.Contains("id=\"nudCurvatureRadius\">250<", report);
                 Assert.Contains("id=\"txtLos\">" + Get<TextBox>(g, "txtLos").Text + "<", report);
                 Assert.Contains("charset=\"utf-8\"", report);
+
+                string bad = Path.Combine(Path.GetTempPath(), "simple_bad.pritaza");
+                File.WriteAllText(bad, "not a zip");
+                var errors = Ui.Modal(() => { main.ProcessParameters(null, new[] { bad }); Application.DoEvents(); });
+                Assert.Equal(SysFuns.GetContentMsg("XmlError-FormatError", bad, "") + "\n", errors.Single());
+                Assert.DoesNotContain(main.MdiChildren, x => x.Text == bad);
+                main.Close();
             });
         }
     }
