@@ -637,7 +637,6 @@ namespace PRITAZA
                 string errMsg = SysFuns.GetContentMsg("XmlError-FormatError", strPath, System.Globalization.CultureInfo.CurrentUICulture.Name) + "\n";
                 MessageBox.Show(errMsg, "程式訊息...", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 SysFuns.WriteErrLog(ex, SysFuns.THCSModules.PRITAZA_Complicated, "ReadPRITAZAFiles");
-                readFailed = true;
             }
             this.Cursor = Cursors.Default;
         }

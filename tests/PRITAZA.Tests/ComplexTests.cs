@@ -125,9 +125,11 @@ namespace PRITAZA.Tests
                     Assert.Equal(cells(f), cells(g));
                 }
 
+                string log = SysFuns.userAppPath + "\\ErrLog.txt";
+                File.Delete(log);
                 var messages = Ui.Modal(() => { main.ProcessParameters(null, new[] { bad }); Application.DoEvents(); });
                 Assert.Equal(SysFuns.GetContentMsg("XmlError-FormatError", bad, "") + "\n", messages.Single());
-                Assert.DoesNotContain(main.MdiChildren, x => x.Text == bad);
+                Assert.Contains("PRITAZA_Complicated ReadPRITAZAFiles", File.ReadAllText(log));
                 main.Close();
             });
         }

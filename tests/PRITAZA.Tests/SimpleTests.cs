@@ -93,9 +93,11 @@ namespace PRITAZA.Tests
 
                 string bad = Path.Combine(Path.GetTempPath(), "simple_bad.pritaza");
                 File.WriteAllText(bad, "not a zip");
+                string log = SysFuns.userAppPath + "\\ErrLog.txt";
+                File.Delete(log);
                 var errors = Ui.Modal(() => { main.ProcessParameters(null, new[] { bad }); Application.DoEvents(); });
                 Assert.Equal(SysFuns.GetContentMsg("XmlError-FormatError", bad, "") + "\n", errors.Single());
-                Assert.DoesNotContain(main.MdiChildren, x => x.Text == bad);
+                Assert.Contains("PRITAZA ReadPRITAZAFiles", File.ReadAllText(log));
                 main.Close();
             });
         }

@@ -644,7 +644,6 @@ namespace PRITAZA
                     string errstr = SysFuns.GetContentMsg("XmlError-FormatError", strPath, CultureInfo.CurrentUICulture.Name) + "\n";
                     MessageBox.Show(errstr, "程式訊息...", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     SysFuns.WriteErrLog(ex, SysFuns.THCSModules.HCIEditer, "ReadXmlFile");
-                    readFailed = true;
                 }
             }
             else

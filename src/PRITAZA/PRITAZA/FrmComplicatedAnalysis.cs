@@ -35,9 +35,6 @@ namespace PRITAZA
         public List<ReservedLane> reservedLaneLeft = new List<ReservedLane>(), reservedLaneRight = new List<ReservedLane>();
         public SlopeSelection slopeSelection = SlopeSelection.Elevation;
 
-        /// <summary>專案檔讀取失敗</summary>
-        private bool readFailed = false;
-
         public FrmComplicatedAnalysis(frmMain main)
         {
             InitializeComponent();
@@ -50,10 +47,6 @@ namespace PRITAZA
         {
             ReadPRITAZAFiles(strPath);
             this.Text = strPath;
-            if (readFailed)
-            {
-                this.Load += (s, e) => this.BeginInvoke((Action)this.Close);  //非 PRITAZA 專案檔，不開啟
-            }
         }
 
         /// <summary>道路原現有車道(節線1)：1 快慢分隔，0 混合車道</summary>

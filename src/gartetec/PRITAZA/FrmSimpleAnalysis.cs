@@ -16,9 +16,6 @@ namespace PRITAZA
     /// </summary>
     public partial class FrmSimpleAnalysis : Form
     {
-        /// <summary>專案檔讀取失敗</summary>
-        private bool readFailed = false;
-
         public FrmSimpleAnalysis(frmMain main)
         {
             InitializeComponent();
@@ -32,10 +29,6 @@ namespace PRITAZA
         {
             ReadPRITAZAFiles(strPath);
             this.Text = strPath;
-            if (readFailed)
-            {
-                this.Load += (s, e) => this.BeginInvoke((Action)this.Close);  //非 PRITAZA 專案檔，不開啟
-            }
         }
 
         /// <summary>輸入項目(存檔、讀檔與報表依控制項名稱)</summary>
@@ -187,7 +180,6 @@ namespace PRITAZA
                 string errMsg = SysFuns.GetContentMsg("XmlError-FormatError", strPath, CultureInfo.CurrentUICulture.Name) + "\n";
                 MessageBox.Show(errMsg, "程式訊息...", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 SysFuns.WriteErrLog(ex, SysFuns.THCSModules.PRITAZA, "ReadPRITAZAFiles");
-                readFailed = true;
             }
         }
         #endregion
