@@ -79,6 +79,67 @@ namespace PRITAZA.Tests
             });
         }
 
+        /// <summary>Opens the dialog of the button, lets fill set its rows, presses Confirm twice and closes it; returns the messages.</summary>
+        private static System.Collections.Generic.List<string> ConfirmTwice<T>(FrmComplicatedAnalysis f, string button, Action<Form> fill) where T : Form
+        {
+            return Ui.Modal(() => Ui.Click(f, button), w => { if (w is T) { fill(w); Ui.Click(w, "btnConfirm"); Ui.Click(w, "btnConfirm"); w.Close(); } });
+        }
+
+        [Fact]
+        public void AdvancedSettingDialogsKeepTheLinkListsWhenConfirmFails()
+        {
+            Ui.Run(() =>
+            {
+                FrmComplicatedAnalysis f = NewForm(Ui.Main(true), "PRITAZA1");
+                var messages = ConfirmTwice<Selection1>(f, "btnShortLanesLeft", w =>
+                {
+                    Get<ComboBox>(w, "cboHorizontalAlignment").SelectedIndex = 2;
+                    Get<DataGridView>(w, "dgvLane").Rows[0].SetValues(1, "Outside", 0.2m, 0.5m, 1m, 3m);
+                    Get<DataGridView>(w, "dgvLane").Rows[1].SetValues(2, "Outside", 0.4m, 0.8m, 1m, 3m);
+                });
+                Assert.Equal(2, messages.Count(m => m.StartsWith("Initial point")));
+                Assert.Empty(f.shortLanesLeft);
+
+                f.overTakeAreaRight.Add(new OverTakeArea(0.1, 0.3));
+                messages = ConfirmTwice<Selection2>(f, "btnOverTakeAreaRight", w =>
+                {
+                    Get<ComboBox>(w, "cboHorizontalAlignment").SelectedIndex = 2;
+                    Get<DataGridView>(w, "dgv").Rows[1].SetValues(2, 0.2m, 0.6m);
+                });
+                Assert.Equal(2, messages.Count(m => m.StartsWith("Initial point")));
+                Assert.Equal(0.3, f.overTakeAreaRight.Single().endPoint);
+
+                f.shortLanesLeft.Add(new DependentLane(DependentLanePosition.Outside, 0.5, 1, 1, 3));
+                f.reservedLaneLeft.Add(new ReservedLane(LaneType.Mixed, -1, -1, ControlWay.D, CarType.NA, CarType.NA, CarType.NA));
+                f.reservedLaneLeft.Add(new ReservedLane(LaneType.Short1, 0.5, 1, ControlWay.A, CarType.Bus, CarType.NA, CarType.NA));
+                Global.shortLanesChange = false;
+                messages = ConfirmTwice<Selection3>(f, "btnReservedLaneLeft", w => Get<DataGridView>(w, "dgv").Rows[1].Cells[5].Value = "Bus");
+                Assert.Equal(2, messages.Count(m => m == "Side Bay 1 - Same Vehicle type is been selected."));
+                Assert.Equal(new[] { LaneType.Mixed, LaneType.Short1 }, f.reservedLaneLeft.Select(r => r.laneType).ToArray());
+
+                f.slopeRight.Add(new Slope(0, 1, 4.5));
+                messages = ConfirmTwice<Selection4>(f, "btnSlopeRight", w =>
+                {
+                    Get<ComboBox>(w, "cboHorizontalAlignment").SelectedIndex = 2;
+                    Get<DataGridView>(w, "dgv1").Rows[1].SetValues(2, 0.5m, 1.2m, 2m);
+                });
+                Assert.Equal(2, messages.Count(m => m.StartsWith("Initial point")));
+                Assert.Equal(4.5, f.slopeRight.Single().slope);
+
+                // the left link's elevations survive a slope row left empty
+                f.elevationLeft.Add(new Elevation(0, 100));
+                f.elevationLeft.Add(new Elevation(1, 110));
+                messages = ConfirmTwice<Selection4>(f, "btnSlopeLeft", w =>
+                {
+                    Ui.Click(w, "btn2");
+                    Get<ComboBox>(w, "cboHorizontalAlignment").SelectedIndex = 1;
+                });
+                Assert.Equal(new[] { "Please check the advance setting.", "Please check the advance setting." }, messages);
+                Assert.Equal(new[] { 100.0, 110.0 }, f.elevationLeft.Select(el => el.elevation).ToArray());
+                f.MdiParent.Close();
+            });
+        }
+
         [Fact]
         public void SavedProjectOpensWithEveryValueAndABadFileOpensNothing()
         {

@@ -538,6 +538,7 @@ namespace PRITAZA
                 string message = (userUICulture == "zh-TW" ? "輸入欄位有誤,請檢查資料是否正確!" :
                     "Please check the advance setting.");
                 MessageBox.Show(message);
+                this.recovery();
                 return;
             }
         }
@@ -552,6 +553,8 @@ namespace PRITAZA
                     parent.reservedLaneRight = lanes_temp;
                     break;
             }
+            lanes = lanes_temp;
+            lanes_temp = new List<ReservedLane>();
         }
         private LaneType getLaneType(string input)
         {
@@ -697,7 +700,7 @@ namespace PRITAZA
             {
                 // 歸零
                 dgv.Rows[dgv.CurrentCell.RowIndex].Cells[6].Value = "";
-                if (this.dgv.Rows[this.dgv.CurrentCell.RowIndex].Cells[3].Value.ToString() == "非專用道" || dgv.Rows[this.dgv.CurrentCell.RowIndex].Cells[3].Value.ToString() == "Non-restricted Lane" || dgv.Rows[dgv.CurrentCell.RowIndex].Cells[4].Value == null)
+                if (this.dgv.Rows[this.dgv.CurrentCell.RowIndex].Cells[3].Value.ToString() == "非專用道" || dgv.Rows[this.dgv.CurrentCell.RowIndex].Cells[3].Value.ToString() == "Non-restricted Lane" || Convert.ToString(dgv.Rows[dgv.CurrentCell.RowIndex].Cells[4].Value) == "")
                 {
                     this.dgv.Rows[this.dgv.CurrentCell.RowIndex].Cells[5].ReadOnly = true;
                 }
@@ -709,7 +712,7 @@ namespace PRITAZA
             // [Column: carType3]
             if (this.dgv.CurrentCell.ColumnIndex == 6)
             {
-                if (this.dgv.Rows[this.dgv.CurrentCell.RowIndex].Cells[3].Value.ToString() == "非專用道" || this.dgv.Rows[this.dgv.CurrentCell.RowIndex].Cells[3].Value.ToString() == "Non-restricted Lane" || dgv.Rows[dgv.CurrentCell.RowIndex].Cells[4].Value == null || dgv.Rows[dgv.CurrentCell.RowIndex].Cells[5].Value == null)
+                if (this.dgv.Rows[this.dgv.CurrentCell.RowIndex].Cells[3].Value.ToString() == "非專用道" || this.dgv.Rows[this.dgv.CurrentCell.RowIndex].Cells[3].Value.ToString() == "Non-restricted Lane" || Convert.ToString(dgv.Rows[dgv.CurrentCell.RowIndex].Cells[4].Value) == "" || Convert.ToString(dgv.Rows[dgv.CurrentCell.RowIndex].Cells[5].Value) == "")
                 {
                     this.dgv.Rows[dgv.CurrentCell.RowIndex].Cells[6].ReadOnly = true;
                 }

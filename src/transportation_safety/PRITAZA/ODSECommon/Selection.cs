@@ -19,6 +19,7 @@ namespace PRITAZA
         List<Elevation> elevations = new List<Elevation>();
         List<Slope> slopes = new List<Slope>();
         List<Slope> slopes_temp = new List<Slope>();
+        List<Elevation> elevations_temp = new List<Elevation>();
 
         /* declare length */
         string alen = "";
@@ -288,9 +289,10 @@ namespace PRITAZA
 
         private void btnConfirm_Click(object sender, EventArgs e)
         {
+            /* Backup for recovery. */
+            elevations.ForEach(i => elevations_temp.Add(i));
             elevations.Clear();
 
-            /* Backup for recovery. */
             slopes.ForEach(i => slopes_temp.Add(i));
 
             slopes.Clear();
@@ -402,7 +404,7 @@ namespace PRITAZA
             {
                 string msg = userUICulture == @"zh-TW" ? "輸入欄位有誤,請檢查資料是否正確!" : "Please check the advance setting.";
                 MessageBox.Show(msg);
-
+                recovery();
                 return;
             }
 
@@ -413,10 +415,19 @@ namespace PRITAZA
         private void recovery()
         {
             if (selectedLeft)
+            {
                 parent.slopeLeft = slopes_temp;
+                parent.elevationLeft = elevations_temp;
+            }
             else
+            {
                 parent.slopeRight = slopes_temp;
-
+                parent.elevationRight = elevations_temp;
+            }
+            slopes = slopes_temp;
+            elevations = elevations_temp;
+            slopes_temp = new List<Slope>();
+            elevations_temp = new List<Elevation>();
             return;
         }
 

@@ -178,6 +178,7 @@ namespace PRITAZA
             {
                 string text7 = (this.userUICulture == "zh-TW") ? "輸入欄位有誤,請檢查資料是否正確!" : "Please check the advance setting.";
                 MessageBox.Show(text7);
+                this.recovery();
             }
         }
 
@@ -367,6 +368,8 @@ namespace PRITAZA
                 this.parent.shortLanesLeft = this.lanes_temp;
             else
                 this.parent.shortLanesRight = this.lanes_temp;
+            this.lanes = this.lanes_temp;
+            this.lanes_temp = new List<DependentLane>();
         }
 
         private void Selection1_Load(object sender, EventArgs e)

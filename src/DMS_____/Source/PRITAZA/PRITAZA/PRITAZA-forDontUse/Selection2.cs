@@ -108,6 +108,7 @@ namespace PRITAZA
             {
                 string text5 = (this.userUICulture == "zh-TW") ? "輸入欄位有誤,請檢查資料是否正確!" : "Please check the advance setting.";
                 MessageBox.Show(text5);
+                this.recovery();
             }
         }
 
@@ -256,6 +257,8 @@ namespace PRITAZA
                 this.parent.overTakeAreaLeft = this.areas_temp;
             else
                 this.parent.overTakeAreaRight = this.areas_temp;
+            this.areas = this.areas_temp;
+            this.areas_temp = new List<OverTakeArea>();
         }
 
         private void Selection2_Load(object sender, EventArgs e)
