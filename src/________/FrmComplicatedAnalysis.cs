@@ -131,7 +131,7 @@ namespace PRITAZA
                             }
                         }
 
-                        if (i == (m.Count - 1))
+                        if (i == (m.Count - 1) && s.Count == 0)
                         {
                             s.Add("Error");
                             break;
@@ -510,7 +510,7 @@ namespace PRITAZA
             searchString = "id=\"aQmax\">";
             strAll = strAll.Insert(strAll.IndexOf(searchString) + searchString.Length, txtQmax.Text);
             searchString = "id=\"aU\">";
-            strAll = strAll.Insert(strAll.IndexOf(searchString) + searchString.Length, txtU.Text + " kph");
+            strAll = strAll.Insert(strAll.IndexOf(searchString) + searchString.Length, txtU.Text);
             searchString = "id=\"aQ15e\">";
             strAll = strAll.Insert(strAll.IndexOf(searchString) + searchString.Length, txtQ15e.Text);
             searchString = "id=\"aLos\">";
@@ -525,7 +525,7 @@ namespace PRITAZA
             searchString = "id=\"aBox7\">";
             strAll = strAll.Insert(strAll.IndexOf(searchString) + searchString.Length, textBox7.Text);
             searchString = "id=\"aBox4\">";
-            strAll = strAll.Insert(strAll.IndexOf(searchString) + searchString.Length, textBox4.Text + " kph");
+            strAll = strAll.Insert(strAll.IndexOf(searchString) + searchString.Length, textBox4.Text);
             searchString = "id=\"aBox9\">";
             strAll = strAll.Insert(strAll.IndexOf(searchString) + searchString.Length, textBox9.Text);
             searchString = "id=\"aBox2\">";
@@ -585,6 +585,7 @@ namespace PRITAZA
             }
             finally
             {
+                zip.Dispose();
                 if (File.Exists(userPath + "\\" + fileXML)) { File.Delete(userPath + "\\" + fileXML); }
                 if (File.Exists(userPath + "\\" + filePRITAZA)) { File.Delete(userPath + "\\" + filePRITAZA); }
                 if (blSaved)
@@ -609,7 +610,7 @@ namespace PRITAZA
             ZipFile zip = new ZipFile(System.Text.Encoding.UTF8);
             try
             {
-                ZipFile zipFile = ZipFile.Read(strPath);
+                using (ZipFile zipFile = ZipFile.Read(strPath))
                 foreach (var e in zipFile)
                 {
                     if (!IsInsideFolder(userPath, e.FileName))
@@ -622,7 +623,6 @@ namespace PRITAZA
                     }
                     e.Extract(userPath, ExtractExistingFileAction.OverwriteSilently);
                 }
-                zipFile.Dispose();
                 if (readfileXML.Length > 0)
                 {
                     ReadXmlFile(userPath + "\\" + readfileXML);

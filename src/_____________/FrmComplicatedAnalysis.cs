@@ -364,6 +364,7 @@ namespace PRITAZA
             catch (Exception errMsg)
             {
                 SysFuns.WriteErrLog(errMsg, SysFuns.THCSModules.frmPRITAZAInput, "SaveFileToXml()");
+                throw;
             }
 
         }//end SaveFileToXml

@@ -222,7 +222,7 @@ namespace PRITAZA.Tests
                 Ui.Click(f, "btnAnalysis");
 
                 Assert.Equal(50, f.AnalysisList.Count);
-                Assert.Equal(new[] { "60", "60", "60", "60" }, f.AnalysisList[0].Take(4));
+                Assert.Equal(new[] { "60", "60", "60", "60" }, f.AnalysisList[0]);
                 double qmax1 = f.AnalysisList.Max(r => double.Parse(r[1])), qmax2 = f.AnalysisList.Max(r => double.Parse(r[3]));
                 Assert.True(qmax1 < 3000 && qmax2 < 3000, "capacity");  // the search reached each link's capacity
                 Assert.Equal(qmax1.ToString(), Get<TextBox>(f, "txtQmax").Text);

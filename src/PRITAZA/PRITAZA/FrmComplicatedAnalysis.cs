@@ -101,6 +101,7 @@ namespace PRITAZA
             string alen = (left ? nudAlenLeft : nudAlenRight).Value.ToString();
             Selection1 frm = lanes.Count > 0 ? new Selection1(this, left, lanes, alen) : new Selection1(this, left, alen);
             frm.ShowDialog();
+            frm.Dispose();
         }
 
         private void btnOverTakeArea_Click(object sender, EventArgs e)
@@ -110,6 +111,7 @@ namespace PRITAZA
             string alen = (left ? nudAlenLeft : nudAlenRight).Value.ToString();
             Selection2 frm = areas.Count > 0 ? new Selection2(this, left, areas, alen) : new Selection2(this, left, alen);
             frm.ShowDialog();
+            frm.Dispose();
         }
 
         private void btnReservedLane_Click(object sender, EventArgs e)
@@ -125,6 +127,7 @@ namespace PRITAZA
                 : new Selection3(this, motorcycle, fastLane, shortLanes.Count, shortLanes, left);
             Global.shortLanesChange = false;
             frm.ShowDialog();
+            frm.Dispose();
         }
 
         private void btnSlope_Click(object sender, EventArgs e)
@@ -136,6 +139,7 @@ namespace PRITAZA
             Selection4 frm = elevations.Count > 0 ? new Selection4(this, left, elevations, alen)
                 : slopes.Count > 0 ? new Selection4(this, left, slopes, alen) : new Selection4(this, left, alen);
             frm.ShowDialog();
+            frm.Dispose();
         }
         #endregion
 
@@ -245,6 +249,7 @@ namespace PRITAZA
                     if (points.Length > 1) g.DrawLines(pens[k], points);
                     g.DrawString(userUICulture == "zh-TW" ? "方向 " + (k + 1) : "Direction " + (k + 1), Font, pens[k].Brush, area.Left + 10, area.Top + 10 + 20 * k);
                 }
+                foreach (Pen pen in pens) pen.Dispose();
                 g.DrawString("0", Font, Brushes.Black, area.Left - 15, area.Bottom + 5);
                 g.DrawString(max.ToString(), Font, Brushes.Black, area.Right - 30, area.Bottom + 5);
                 g.DrawString(max.ToString(), Font, Brushes.Black, 10, area.Top);
@@ -411,7 +416,7 @@ namespace PRITAZA
 
             // 若是區域型分析有跑過，則重新檢查進階設定使用者參數設定的狀態。
             if (this.shortLanesLeft.Count != 0 || this.overTakeAreaLeft.Count != 0 || this.reservedLaneLeft.Count != 0
-                || this.slopeLeft.Count != 0 || this.flatCurveLeft.Count != 0)
+                || this.slopeLeft.Count != 0 || this.elevationLeft.Count != 0 || this.flatCurveLeft.Count != 0)
             {
                string message = userUICulture == "zh-TW" ? "請使用者重新確認進階設定參數!" : 
                    "Because of data re-entering, please check the advance setting.";
@@ -441,6 +446,7 @@ namespace PRITAZA
         {
             FrmShowAnalysisList frmShowAnalysisList = new FrmShowAnalysisList(this, this.AnalysisList);
             frmShowAnalysisList.ShowDialog();
+            frmShowAnalysisList.Dispose();
         }
 
         private void FrmComplicatedAnalysis_Activated(object sender, EventArgs e)
