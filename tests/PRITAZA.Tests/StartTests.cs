@@ -48,6 +48,24 @@ namespace PRITAZA.Tests
         }
 
         [Fact]
+        public void ReportCommandsLeaveTheFolderBrowserAlone()
+        {
+            Ui.Run(() =>
+            {
+                frmMain main = Ui.Main(true);
+                main.CreateForm();
+                Ui.Field<ToolStripButton>(main, "tbBrowser").PerformClick();
+                Assert.IsType<frmBrowser>(main.ActiveMdiChild);
+                Ui.Field<ToolStripButton>(main, "tbPrint").PerformClick();
+                foreach (string item in new[] { "mnuExport", "mnuPrintPreview", "mnuPrint", "mnuPrintSetup" })
+                {
+                    Ui.Field<ToolStripMenuItem>(main, item).PerformClick();
+                }
+                main.Close();
+            });
+        }
+
+        [Fact]
         public void EnglishArgumentSwitchesTheWindowAndTheAboutBox()
         {
             Ui.Run(() =>

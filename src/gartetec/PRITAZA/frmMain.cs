@@ -61,6 +61,7 @@ namespace PRITAZA
             }
             StartupForm = new FrmSelectionDialog(this);
             StartupForm.ShowDialog();
+            StartupForm.Dispose();
 
             //若無開啟任何專案檔，顯示起始畫面
             if (MdiChildren.Length == 0)
@@ -147,6 +148,7 @@ namespace PRITAZA
             frmS.CreateNewProject += new System.EventHandler<System.EventArgs>(frmS_CreateNewProject);
             frmS.OpenProjectFile += new System.EventHandler<System.ComponentModel.DoWorkEventArgs>(frmS_OpenProjectFile);
             frmS.ShowDialog();
+            frmS.Dispose();
         }
 
         void frmS_OpenProjectFile(object sender, DoWorkEventArgs e)
@@ -302,7 +304,7 @@ namespace PRITAZA
         #region Private Methods:工具列事件
         private void tbPrint_Click(object sender, EventArgs e)
         {
-            if (this.MdiChildren.Length != 0)
+            if (this.ActiveMdiChild is FrmSimpleAnalysis || this.ActiveMdiChild is FrmComplicatedAnalysis)
             {
                 switch (this.selection)
                 {
@@ -430,7 +432,7 @@ namespace PRITAZA
         private void mnuExport_Click(object sender, EventArgs e)
         {
             //#------輸出 Word 檔案
-            if (this.MdiChildren.Length != 0)
+            if (this.ActiveMdiChild is FrmSimpleAnalysis || this.ActiveMdiChild is FrmComplicatedAnalysis)
             {
                 switch (this.selection)
                 {
@@ -454,7 +456,7 @@ namespace PRITAZA
         private void mnuPrintPreview_Click(object sender, EventArgs e)
         {
             //#------列印預覽
-            if (this.MdiChildren.Length != 0)
+            if (this.ActiveMdiChild is FrmSimpleAnalysis || this.ActiveMdiChild is FrmComplicatedAnalysis)
             {
                 switch (this.selection)
                 {
@@ -477,7 +479,7 @@ namespace PRITAZA
         private void mnuPrint_Click(object sender, EventArgs e)
         {
             //#------列印
-            if (this.MdiChildren.Length != 0)
+            if (this.ActiveMdiChild is FrmSimpleAnalysis || this.ActiveMdiChild is FrmComplicatedAnalysis)
             {
                 switch (this.selection)
                 {
@@ -500,7 +502,7 @@ namespace PRITAZA
         private void mnuPrintSetup_Click(object sender, EventArgs e)
         {
             //#------列印設定
-            if (this.MdiChildren.Length != 0)
+            if (this.ActiveMdiChild is FrmSimpleAnalysis || this.ActiveMdiChild is FrmComplicatedAnalysis)
             {
                 switch (this.selection)
                 {
@@ -734,7 +736,7 @@ namespace PRITAZA
             //#------關於本程式
             THCSCommon.frmAbout frmAboutForm = new THCSCommon.frmAbout();
 
-            if (Thread.CurrentThread.CurrentUICulture.Name == "en")
+            if (Thread.CurrentThread.CurrentUICulture.Name.StartsWith("en"))
             {
                 frmAboutForm.UpdateHistory = Properties.Resources.strUpdateHistory_en;
                 frmAboutForm.AboutTitle = Properties.Resources.strAboutTitle_en;
@@ -746,6 +748,7 @@ namespace PRITAZA
             }
             frmAboutForm.Text = frmAboutForm.Text + " Ver. :" + System.Diagnostics.FileVersionInfo.GetVersionInfo(System.Reflection.Assembly.GetExecutingAssembly().Location).FileVersion.ToString(); ;
             frmAboutForm.ShowDialog();
+            frmAboutForm.Dispose();
         }
         #endregion
 
@@ -767,7 +770,7 @@ namespace PRITAZA
                 //自動模式
                 IsAutoMode = true;
 
-                if (Thread.CurrentThread.CurrentUICulture.Name == "en")
+                if (Thread.CurrentThread.CurrentUICulture.Name.StartsWith("en"))
                 {
                     lblAnalysisMode.Text = "Mode：[Automatic]";
                 }
@@ -793,7 +796,7 @@ namespace PRITAZA
                 //手動模式
                 //--------
                 IsAutoMode = false;
-                if (Thread.CurrentThread.CurrentUICulture.Name == "en")
+                if (Thread.CurrentThread.CurrentUICulture.Name.StartsWith("en"))
                 {
                     lblAnalysisMode.Text = "Mode：[Manual]";
                 }
