@@ -111,21 +111,21 @@ namespace PRITAZA
             this.txtLos = new System.Windows.Forms.TextBox();
             this.grpResult2 = new System.Windows.Forms.GroupBox();
             this.lblVf2 = new System.Windows.Forms.Label();
-            this.textBox3 = new System.Windows.Forms.TextBox();
+            this.txtVf2 = new System.Windows.Forms.TextBox();
             this.lblV2 = new System.Windows.Forms.Label();
-            this.textBox5 = new System.Windows.Forms.TextBox();
+            this.txtV2 = new System.Windows.Forms.TextBox();
             this.lblU2 = new System.Windows.Forms.Label();
-            this.textBox4 = new System.Windows.Forms.TextBox();
+            this.txtU2 = new System.Windows.Forms.TextBox();
             this.lblQmax2 = new System.Windows.Forms.Label();
-            this.textBox7 = new System.Windows.Forms.TextBox();
+            this.txtQmax2 = new System.Windows.Forms.TextBox();
             this.lblQ15e2 = new System.Windows.Forms.Label();
-            this.textBox9 = new System.Windows.Forms.TextBox();
+            this.txtQ15e2 = new System.Windows.Forms.TextBox();
             this.lblVc2 = new System.Windows.Forms.Label();
-            this.textBox8 = new System.Windows.Forms.TextBox();
+            this.txtVc2 = new System.Windows.Forms.TextBox();
             this.lblLos2 = new System.Windows.Forms.Label();
-            this.textBox2 = new System.Windows.Forms.TextBox();
+            this.txtLos2 = new System.Windows.Forms.TextBox();
             this.btnAnalysis = new System.Windows.Forms.Button();
-            this.button1 = new System.Windows.Forms.Button();
+            this.btnAnalysisList = new System.Windows.Forms.Button();
             this.htmlbrowser = new System.Windows.Forms.WebBrowser();
             this.tabs.SuspendLayout();
             this.tabBasic.SuspendLayout();
@@ -208,7 +208,7 @@ namespace PRITAZA
             // 
             // tabResult
             // 
-            this.tabResult.Controls.Add(this.button1);
+            this.tabResult.Controls.Add(this.btnAnalysisList);
             this.tabResult.Controls.Add(this.btnAnalysis);
             this.tabResult.Controls.Add(this.grpResult2);
             this.tabResult.Controls.Add(this.grpResult1);
@@ -1149,19 +1149,19 @@ namespace PRITAZA
             // 
             // grpResult2
             // 
-            this.grpResult2.Controls.Add(this.textBox2);
+            this.grpResult2.Controls.Add(this.txtLos2);
             this.grpResult2.Controls.Add(this.lblLos2);
-            this.grpResult2.Controls.Add(this.textBox8);
+            this.grpResult2.Controls.Add(this.txtVc2);
             this.grpResult2.Controls.Add(this.lblVc2);
-            this.grpResult2.Controls.Add(this.textBox9);
+            this.grpResult2.Controls.Add(this.txtQ15e2);
             this.grpResult2.Controls.Add(this.lblQ15e2);
-            this.grpResult2.Controls.Add(this.textBox7);
+            this.grpResult2.Controls.Add(this.txtQmax2);
             this.grpResult2.Controls.Add(this.lblQmax2);
-            this.grpResult2.Controls.Add(this.textBox4);
+            this.grpResult2.Controls.Add(this.txtU2);
             this.grpResult2.Controls.Add(this.lblU2);
-            this.grpResult2.Controls.Add(this.textBox5);
+            this.grpResult2.Controls.Add(this.txtV2);
             this.grpResult2.Controls.Add(this.lblV2);
-            this.grpResult2.Controls.Add(this.textBox3);
+            this.grpResult2.Controls.Add(this.txtVf2);
             this.grpResult2.Controls.Add(this.lblVf2);
             this.grpResult2.Location = new System.Drawing.Point(450, 10);
             this.grpResult2.Size = new System.Drawing.Size(430, 310);
@@ -1175,12 +1175,12 @@ namespace PRITAZA
             this.lblVf2.Text = "自由車流速率 vf(kph)";
             this.lblVf2.Name = "lblVf2";
             // 
-            // textBox3
+            // txtVf2
             // 
-            this.textBox3.Location = new System.Drawing.Point(220, 30);
-            this.textBox3.ReadOnly = true;
-            this.textBox3.Size = new System.Drawing.Size(180, 22);
-            this.textBox3.Name = "textBox3";
+            this.txtVf2.Location = new System.Drawing.Point(220, 30);
+            this.txtVf2.ReadOnly = true;
+            this.txtVf2.Size = new System.Drawing.Size(180, 22);
+            this.txtVf2.Name = "txtVf2";
             // 
             // lblV2
             // 
@@ -1189,12 +1189,12 @@ namespace PRITAZA
             this.lblV2.Text = "平均旅行速率 v(kph)";
             this.lblV2.Name = "lblV2";
             // 
-            // textBox5
+            // txtV2
             // 
-            this.textBox5.Location = new System.Drawing.Point(220, 68);
-            this.textBox5.ReadOnly = true;
-            this.textBox5.Size = new System.Drawing.Size(180, 22);
-            this.textBox5.Name = "textBox5";
+            this.txtV2.Location = new System.Drawing.Point(220, 68);
+            this.txtV2.ReadOnly = true;
+            this.txtV2.Size = new System.Drawing.Size(180, 22);
+            this.txtV2.Name = "txtV2";
             // 
             // lblU2
             // 
@@ -1203,12 +1203,12 @@ namespace PRITAZA
             this.lblU2.Text = "速率比 u";
             this.lblU2.Name = "lblU2";
             // 
-            // textBox4
+            // txtU2
             // 
-            this.textBox4.Location = new System.Drawing.Point(220, 106);
-            this.textBox4.ReadOnly = true;
-            this.textBox4.Size = new System.Drawing.Size(180, 22);
-            this.textBox4.Name = "textBox4";
+            this.txtU2.Location = new System.Drawing.Point(220, 106);
+            this.txtU2.ReadOnly = true;
+            this.txtU2.Size = new System.Drawing.Size(180, 22);
+            this.txtU2.Name = "txtU2";
             // 
             // lblQmax2
             // 
@@ -1217,12 +1217,12 @@ namespace PRITAZA
             this.lblQmax2.Text = "容量 Qmax(輛/小時)";
             this.lblQmax2.Name = "lblQmax2";
             // 
-            // textBox7
+            // txtQmax2
             // 
-            this.textBox7.Location = new System.Drawing.Point(220, 144);
-            this.textBox7.ReadOnly = true;
-            this.textBox7.Size = new System.Drawing.Size(180, 22);
-            this.textBox7.Name = "textBox7";
+            this.txtQmax2.Location = new System.Drawing.Point(220, 144);
+            this.txtQmax2.ReadOnly = true;
+            this.txtQmax2.Size = new System.Drawing.Size(180, 22);
+            this.txtQmax2.Name = "txtQmax2";
             // 
             // lblQ15e2
             // 
@@ -1231,12 +1231,12 @@ namespace PRITAZA
             this.lblQ15e2.Text = "設計流率 Q15e(輛/小時)";
             this.lblQ15e2.Name = "lblQ15e2";
             // 
-            // textBox9
+            // txtQ15e2
             // 
-            this.textBox9.Location = new System.Drawing.Point(220, 182);
-            this.textBox9.ReadOnly = true;
-            this.textBox9.Size = new System.Drawing.Size(180, 22);
-            this.textBox9.Name = "textBox9";
+            this.txtQ15e2.Location = new System.Drawing.Point(220, 182);
+            this.txtQ15e2.ReadOnly = true;
+            this.txtQ15e2.Size = new System.Drawing.Size(180, 22);
+            this.txtQ15e2.Name = "txtQ15e2";
             // 
             // lblVc2
             // 
@@ -1245,12 +1245,12 @@ namespace PRITAZA
             this.lblVc2.Text = "流量容量比 v/c";
             this.lblVc2.Name = "lblVc2";
             // 
-            // textBox8
+            // txtVc2
             // 
-            this.textBox8.Location = new System.Drawing.Point(220, 220);
-            this.textBox8.ReadOnly = true;
-            this.textBox8.Size = new System.Drawing.Size(180, 22);
-            this.textBox8.Name = "textBox8";
+            this.txtVc2.Location = new System.Drawing.Point(220, 220);
+            this.txtVc2.ReadOnly = true;
+            this.txtVc2.Size = new System.Drawing.Size(180, 22);
+            this.txtVc2.Name = "txtVc2";
             // 
             // lblLos2
             // 
@@ -1259,12 +1259,12 @@ namespace PRITAZA
             this.lblLos2.Text = "服務水準 LOS";
             this.lblLos2.Name = "lblLos2";
             // 
-            // textBox2
+            // txtLos2
             // 
-            this.textBox2.Location = new System.Drawing.Point(220, 258);
-            this.textBox2.ReadOnly = true;
-            this.textBox2.Size = new System.Drawing.Size(180, 22);
-            this.textBox2.Name = "textBox2";
+            this.txtLos2.Location = new System.Drawing.Point(220, 258);
+            this.txtLos2.ReadOnly = true;
+            this.txtLos2.Size = new System.Drawing.Size(180, 22);
+            this.txtLos2.Name = "txtLos2";
             // 
             // btnAnalysis
             // 
@@ -1275,14 +1275,14 @@ namespace PRITAZA
             this.btnAnalysis.Name = "btnAnalysis";
             this.btnAnalysis.Click += new System.EventHandler(this.btnAnalysis_Click);
             // 
-            // button1
+            // btnAnalysisList
             // 
-            this.button1.Location = new System.Drawing.Point(230, 335);
-            this.button1.Size = new System.Drawing.Size(200, 40);
-            this.button1.Text = "容量搜尋明細";
-            this.button1.UseVisualStyleBackColor = true;
-            this.button1.Name = "button1";
-            this.button1.Click += new System.EventHandler(this.button1_Click);
+            this.btnAnalysisList.Location = new System.Drawing.Point(230, 335);
+            this.btnAnalysisList.Size = new System.Drawing.Size(200, 40);
+            this.btnAnalysisList.Text = "容量搜尋明細";
+            this.btnAnalysisList.UseVisualStyleBackColor = true;
+            this.btnAnalysisList.Name = "btnAnalysisList";
+            this.btnAnalysisList.Click += new System.EventHandler(this.btnAnalysisList_Click);
             // 
             // htmlbrowser
             // 
@@ -1443,21 +1443,21 @@ namespace PRITAZA
         private System.Windows.Forms.TextBox txtLos;
         private System.Windows.Forms.GroupBox grpResult2;
         private System.Windows.Forms.Label lblVf2;
-        private System.Windows.Forms.TextBox textBox3;
+        private System.Windows.Forms.TextBox txtVf2;
         private System.Windows.Forms.Label lblV2;
-        private System.Windows.Forms.TextBox textBox5;
+        private System.Windows.Forms.TextBox txtV2;
         private System.Windows.Forms.Label lblU2;
-        private System.Windows.Forms.TextBox textBox4;
+        private System.Windows.Forms.TextBox txtU2;
         private System.Windows.Forms.Label lblQmax2;
-        private System.Windows.Forms.TextBox textBox7;
+        private System.Windows.Forms.TextBox txtQmax2;
         private System.Windows.Forms.Label lblQ15e2;
-        private System.Windows.Forms.TextBox textBox9;
+        private System.Windows.Forms.TextBox txtQ15e2;
         private System.Windows.Forms.Label lblVc2;
-        private System.Windows.Forms.TextBox textBox8;
+        private System.Windows.Forms.TextBox txtVc2;
         private System.Windows.Forms.Label lblLos2;
-        private System.Windows.Forms.TextBox textBox2;
+        private System.Windows.Forms.TextBox txtLos2;
         private System.Windows.Forms.Button btnAnalysis;
-        private System.Windows.Forms.Button button1;
+        private System.Windows.Forms.Button btnAnalysisList;
         internal System.Windows.Forms.WebBrowser htmlbrowser;
     }
 }

@@ -118,8 +118,6 @@ namespace PRITAZA
                             double laneWidth = double.Parse(xDoc.SelectSingleNode("/THCS_PRITAZA/AnalysisData/shortLanesLeft/laneWidth" + i).InnerText);
 
                             //何側式
-                            string side = xDoc.SelectSingleNode("/THCS_PRITAZA/AnalysisData/shortLanesLeft/iSide" + i).InnerText;
-
                             if (xDoc.SelectSingleNode("/THCS_PRITAZA/AnalysisData/shortLanesLeft/iSide" + i).InnerText == "Inside")
                             {
                                 dL = new DependentLane(DependentLanePosition.Inside, startPoint, endPoint, laneNumber, laneWidth);
@@ -184,10 +182,10 @@ namespace PRITAZA
                             //起始里程
                             double start = double.Parse(xDoc.SelectSingleNode("/THCS_PRITAZA/AnalysisData/slopeLeft/start" + i).InnerText);
 
-                            //結束里程
-                            double elevationDividedStart = double.Parse(xDoc.SelectSingleNode("/THCS_PRITAZA/AnalysisData/slopeLeft/elevation" + i).InnerText);
+                            //海拔
+                            double altitude = double.Parse(xDoc.SelectSingleNode("/THCS_PRITAZA/AnalysisData/slopeLeft/elevation" + i).InnerText);
 
-                            elevation = new Elevation(start, elevationDividedStart);
+                            elevation = new Elevation(start, altitude);
 
                             eLeft.Add(elevation);
                         }
@@ -469,10 +467,10 @@ namespace PRITAZA
                             //起始里程
                             double start = double.Parse(xDoc.SelectSingleNode("/THCS_PRITAZA/AnalysisData/slopeRight/start" + i).InnerText);
 
-                            //結束里程
-                            double elevationDividedStart = double.Parse(xDoc.SelectSingleNode("/THCS_PRITAZA/AnalysisData/slopeRight/elevation" + i).InnerText);
+                            //海拔
+                            double altitude = double.Parse(xDoc.SelectSingleNode("/THCS_PRITAZA/AnalysisData/slopeRight/elevation" + i).InnerText);
 
-                            elevation = new Elevation(start, elevationDividedStart);
+                            elevation = new Elevation(start, altitude);
 
                             eRight.Add(elevation);
                         }

@@ -21,9 +21,9 @@ namespace PRITAZA
             int nP = (int)setting.nP;
             string txt = System.IO.File.ReadAllText(SysFuns.userAppPath + "\\htss.txt");
             string[] txts = txt.Replace("\r", "").Split('\n');
-            if (Enumerable.Count(txts) > 0)
+            if (txts.Length > 0)
             {
-                for (int j = 0; j < Enumerable.Count(txts); j++)
+                for (int j = 0; j < txts.Length; j++)
                 {
                     if (txts[j] == "5555 30")
                     {
@@ -49,9 +49,7 @@ namespace PRITAZA
                 sw1.WriteLine(linetxt);
             }
             sw1.Close();
-            List<string> RunHTSSOutPutFlow = new List<string>();
-            RunHTSSOutPutFlow = RunEXE(input1, input2);
-            return RunHTSSOutPutFlow;
+            return RunEXE(input1, input2);
         }
 
         private List<string> RunEXE(string InputFlow1, string InputFlow2)
@@ -117,16 +115,16 @@ namespace PRITAZA
                                 string sq = Interval(q);
                                 txtLos.Text = sq + sa;
 
-                                textBox3.Text = m[i + 22].Value;
-                                textBox5.Text = m[i + 23].Value;
-                                float a2 = float.Parse(textBox5.Text) / float.Parse(textBox3.Text);
-                                textBox4.Text = a2.ToString("F2");
+                                txtVf2.Text = m[i + 22].Value;
+                                txtV2.Text = m[i + 23].Value;
+                                float a2 = float.Parse(txtV2.Text) / float.Parse(txtVf2.Text);
+                                txtU2.Text = a2.ToString("F2");
                                 string sa2 = IntervalU(a2);
 
-                                float q2 = float.Parse(textBox9.Text) / float.Parse(textBox7.Text);
-                                textBox8.Text = q2.ToString("F2");
+                                float q2 = float.Parse(txtQ15e2.Text) / float.Parse(txtQmax2.Text);
+                                txtVc2.Text = q2.ToString("F2");
                                 string sq2 = Interval(q2);
-                                textBox2.Text = sq2 + sa2;
+                                txtLos2.Text = sq2 + sa2;
                                 break;
                             }
                         }
@@ -142,9 +140,6 @@ namespace PRITAZA
                 {
                     s.Add("Error");
                 }
-            }
-            else
-            {
             }
             return s;
         }
@@ -519,19 +514,19 @@ namespace PRITAZA
             strAll = strAll.Insert(strAll.IndexOf(searchString) + searchString.Length, txtVc.Text);
 
             searchString = "id=\"aBox3\">";
-            strAll = strAll.Insert(strAll.IndexOf(searchString) + searchString.Length, textBox3.Text + " kph");
+            strAll = strAll.Insert(strAll.IndexOf(searchString) + searchString.Length, txtVf2.Text + " kph");
             searchString = "id=\"aBox5\">";
-            strAll = strAll.Insert(strAll.IndexOf(searchString) + searchString.Length, textBox5.Text + " kph");
+            strAll = strAll.Insert(strAll.IndexOf(searchString) + searchString.Length, txtV2.Text + " kph");
             searchString = "id=\"aBox7\">";
-            strAll = strAll.Insert(strAll.IndexOf(searchString) + searchString.Length, textBox7.Text);
+            strAll = strAll.Insert(strAll.IndexOf(searchString) + searchString.Length, txtQmax2.Text);
             searchString = "id=\"aBox4\">";
-            strAll = strAll.Insert(strAll.IndexOf(searchString) + searchString.Length, textBox4.Text);
+            strAll = strAll.Insert(strAll.IndexOf(searchString) + searchString.Length, txtU2.Text);
             searchString = "id=\"aBox9\">";
-            strAll = strAll.Insert(strAll.IndexOf(searchString) + searchString.Length, textBox9.Text);
+            strAll = strAll.Insert(strAll.IndexOf(searchString) + searchString.Length, txtQ15e2.Text);
             searchString = "id=\"aBox2\">";
-            strAll = strAll.Insert(strAll.IndexOf(searchString) + searchString.Length, textBox2.Text);
+            strAll = strAll.Insert(strAll.IndexOf(searchString) + searchString.Length, txtLos2.Text);
             searchString = "id=\"aBox8\">";
-            strAll = strAll.Insert(strAll.IndexOf(searchString) + searchString.Length, textBox8.Text);
+            strAll = strAll.Insert(strAll.IndexOf(searchString) + searchString.Length, txtVc2.Text);
 
             path = SysFuns.ModuleDataPath(SysFuns.THCSModules.PRITAZA_Complicated);
             if (!Directory.Exists(path))
@@ -607,7 +602,6 @@ namespace PRITAZA
             string userPath = SysFuns.ModuleDataPath(SysFuns.THCSModules.PRITAZA_Complicated);
             string readfileXML = string.Empty;
 
-            ZipFile zip = new ZipFile(System.Text.Encoding.UTF8);
             try
             {
                 using (ZipFile zipFile = ZipFile.Read(strPath))

@@ -170,14 +170,14 @@ namespace PRITAZA
                 return;
             }
             txtQmax.Text = AnalysisList.Max(r => double.Parse(r[1])).ToString();
-            textBox7.Text = AnalysisList.Max(r => double.Parse(r[3])).ToString();
+            txtQmax2.Text = AnalysisList.Max(r => double.Parse(r[3])).ToString();
 
             //設計流率：最後一個時段的流率
             txtQ15e.Text = dgv601.Rows[dgv601.Rows.Count - 1].Cells[1].Value.ToString();
-            textBox9.Text = dgv602.Rows[dgv602.Rows.Count - 1].Cells[1].Value.ToString();
+            txtQ15e2.Text = dgv602.Rows[dgv602.Rows.Count - 1].Cells[1].Value.ToString();
             N = 51;
             WriteHtssInput();
-            RunEXE(txtQ15e.Text, textBox9.Text);
+            RunEXE(txtQ15e.Text, txtQ15e2.Text);
 
             File.Copy(SysFuns.userAppPath + "\\htss.txt", dataPath + "\\" + fileName + ".txt", true);
             File.Copy(SysFuns.userAppPath + "\\Htssout.txt", dataPath + "\\" + fileName + "_Htssout.txt", true);
@@ -438,11 +438,11 @@ namespace PRITAZA
         }
 
         /// <summary>
-        /// 每當Button1點選時，觸發此事件。
+        /// 每當btnAnalysisList點選時，觸發此事件。
         /// </summary>
         /// <param name="sender">觸發事件的物件。</param>
         /// <param name="e">相關事件內容。</param>
-        private void button1_Click(object sender, EventArgs e)
+        private void btnAnalysisList_Click(object sender, EventArgs e)
         {
             FrmShowAnalysisList frmShowAnalysisList = new FrmShowAnalysisList(this, this.AnalysisList);
             frmShowAnalysisList.ShowDialog();

@@ -226,9 +226,9 @@ namespace PRITAZA.Tests
                 double qmax1 = f.AnalysisList.Max(r => double.Parse(r[1])), qmax2 = f.AnalysisList.Max(r => double.Parse(r[3]));
                 Assert.True(qmax1 < 3000 && qmax2 < 3000, "capacity");  // the search reached each link's capacity
                 Assert.Equal(qmax1.ToString(), Get<TextBox>(f, "txtQmax").Text);
-                Assert.Equal(qmax2.ToString(), Get<TextBox>(f, "textBox7").Text);
+                Assert.Equal(qmax2.ToString(), Get<TextBox>(f, "txtQmax2").Text);
                 Assert.Equal("900", Get<TextBox>(f, "txtQ15e").Text);
-                Assert.Equal("700", Get<TextBox>(f, "textBox9").Text);
+                Assert.Equal("700", Get<TextBox>(f, "txtQ15e2").Text);
                 Assert.Equal((900 / qmax1).ToString("F2"), Get<TextBox>(f, "txtVc").Text);
                 double v = double.Parse(Get<TextBox>(f, "txtV").Text), vf = double.Parse(Get<TextBox>(f, "txtVf").Text);
                 Assert.True(v < vf, "speeds");
@@ -236,7 +236,7 @@ namespace PRITAZA.Tests
                 Assert.InRange(900 / qmax1, 0.5, 0.8);
                 Assert.InRange(v / vf, 0.6, 0.8);
                 Assert.Equal("C3", Get<TextBox>(f, "txtLos").Text);
-                Assert.NotEmpty(Get<TextBox>(f, "textBox2").Text);
+                Assert.NotEmpty(Get<TextBox>(f, "txtLos2").Text);
 
                 string data = SysFuns.ModuleDataPath(SysFuns.THCSModules.PRITAZA_Complicated) + "\\PRITAZA_run";
                 Assert.StartsWith("1111 ", File.ReadAllText(data + ".txt"));
@@ -245,7 +245,7 @@ namespace PRITAZA.Tests
                 Assert.True(Ui.Field<ToolStripMenuItem>(main, "mnuViewOutputTxt").Enabled, "menu");
 
                 int listed = 0;
-                Ui.Modal(() => Ui.Click(f, "button1"), w => { if (w is FrmShowAnalysisList) { listed = Get<DataGridView>(w, "dgvList").Rows.Count; w.Close(); } });
+                Ui.Modal(() => Ui.Click(f, "btnAnalysisList"), w => { if (w is FrmShowAnalysisList) { listed = Get<DataGridView>(w, "dgvList").Rows.Count; w.Close(); } });
                 Assert.Equal(50, listed);
                 f.Close();
                 Assert.False(File.Exists(data + ".jpg"));
@@ -268,7 +268,7 @@ namespace PRITAZA.Tests
                 try { Ui.Click(f, "btnAnalysis"); }
                 finally { SysFuns.userAppPath = appFolder; }
                 Assert.Empty(f.AnalysisList);
-                Assert.All(new[] { "txtQmax", "txtQ15e", "txtVf", "txtV", "txtLos", "textBox2" }, n => Assert.Equal("", Get<TextBox>(f, n).Text));
+                Assert.All(new[] { "txtQmax", "txtQ15e", "txtVf", "txtV", "txtLos", "txtLos2" }, n => Assert.Equal("", Get<TextBox>(f, n).Text));
                 f.MdiParent.Close();
             });
         }
