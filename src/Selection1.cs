@@ -2,7 +2,6 @@ namespace PRITAZA
 {
     using DataGridViewNumericUpDownElements;
     using System;
-    using System.Collections;
     using System.Collections.Generic;
     using System.ComponentModel;
     using System.Drawing;
@@ -39,24 +38,24 @@ namespace PRITAZA
             this.InitializeComponent();
             if (!this.dgvLane.Columns.Contains("position"))
             {
-                DataGridViewComboBoxColumn item = new DataGridViewComboBoxColumn();
+                DataGridViewComboBoxColumn column = new DataGridViewComboBoxColumn();
                 DataGridViewComboBoxCell cell = new DataGridViewComboBoxCell();
                 if (this.userUICulture == "zh-TW")
                 {
                     cell.Items.Add(new ComboData("外側", "外側"));
                     cell.Items.Add(new ComboData("內側", "內側"));
-                    item.HeaderText = "附屬車道位置";
+                    column.HeaderText = "附屬車道位置";
                 }
                 else
                 {
                     cell.Items.Add(new ComboData("Outside", "Outside"));
                     cell.Items.Add(new ComboData("Inside", "Inside"));
-                    item.HeaderText = "Position";
+                    column.HeaderText = "Position";
                 }
                 cell.DisplayMember = "Display";
                 cell.ValueMember = "Value";
-                item.CellTemplate = cell;
-                this.dgvLane.Columns.Insert(1, item);
+                column.CellTemplate = cell;
+                this.dgvLane.Columns.Insert(1, column);
             }
             this.parent = parent;
             this.selectedLeft = selectedLeft;
@@ -68,24 +67,24 @@ namespace PRITAZA
             this.InitializeComponent();
             if (!this.dgvLane.Columns.Contains("position"))
             {
-                DataGridViewComboBoxColumn item = new DataGridViewComboBoxColumn();
+                DataGridViewComboBoxColumn column = new DataGridViewComboBoxColumn();
                 DataGridViewComboBoxCell cell = new DataGridViewComboBoxCell();
                 if (this.userUICulture == "zh-TW")
                 {
                     cell.Items.Add(new ComboData("外側", "外側"));
                     cell.Items.Add(new ComboData("內側", "內側"));
-                    item.HeaderText = "附屬車道位置";
+                    column.HeaderText = "附屬車道位置";
                 }
                 else
                 {
                     cell.Items.Add(new ComboData("Outside", "Outside"));
                     cell.Items.Add(new ComboData("Inside", "Inside"));
-                    item.HeaderText = "Position";
+                    column.HeaderText = "Position";
                 }
                 cell.DisplayMember = "Display";
                 cell.ValueMember = "Value";
-                item.CellTemplate = cell;
-                this.dgvLane.Columns.Insert(1, item);
+                column.CellTemplate = cell;
+                this.dgvLane.Columns.Insert(1, column);
             }
             this.parent = parent;
             this.selectedLeft = selectedLeft;
@@ -99,65 +98,65 @@ namespace PRITAZA
             this.lanes.Clear();
             try
             {
-                double num = 0.0;
-                foreach (DataGridViewRow row in (IEnumerable) this.dgvLane.Rows)
+                double previousEnd = 0.0;
+                foreach (DataGridViewRow row in this.dgvLane.Rows)
                 {
-                    string str = row.Cells[1].Value.ToString();
-                    double num2 = double.Parse(row.Cells[2].Value.ToString());
-                    double num3 = double.Parse(row.Cells[3].Value.ToString());
-                    int num4 = int.Parse(row.Cells[4].Value.ToString());
-                    double num5 = double.Parse(row.Cells[5].Value.ToString());
-                    if (num2 >= num3)
+                    string side = row.Cells[1].Value.ToString();
+                    double startPoint = double.Parse(row.Cells[2].Value.ToString());
+                    double endPoint = double.Parse(row.Cells[3].Value.ToString());
+                    int laneNumbers = int.Parse(row.Cells[4].Value.ToString());
+                    double laneWidth = double.Parse(row.Cells[5].Value.ToString());
+                    if (startPoint >= endPoint)
                     {
-                        string text = (this.userUICulture == "zh-TW") ? "終點要 > 並且 ≠ 起點" : "End point must be more than 0km.";
-                        MessageBox.Show(text);
+                        string message = (this.userUICulture == "zh-TW") ? "終點要 > 並且 ≠ 起點" : "End point must be more than 0km.";
+                        MessageBox.Show(message);
                         this.recovery();
                         return;
                     }
-                    if (num2 < num)
+                    if (startPoint < previousEnd)
                     {
-                        string text2 = (this.userUICulture == "zh-TW") ? "起點要 > 或 = 前一短車道終點" : "Initial point must be more than or equal to end point of previous side bay.";
-                        MessageBox.Show(text2);
+                        string message = (this.userUICulture == "zh-TW") ? "起點要 > 或 = 前一短車道終點" : "Initial point must be more than or equal to end point of previous side bay.";
+                        MessageBox.Show(message);
                         this.recovery();
                         return;
                     }
-                    num = num3;
-                    if ((num2 > double.Parse(this.alen)) || (num3 > double.Parse(this.alen)))
+                    previousEnd = endPoint;
+                    if ((startPoint > double.Parse(this.alen)) || (endPoint > double.Parse(this.alen)))
                     {
-                        string text3 = (this.userUICulture == "zh-TW") ? "短車道設定超出節線長度" : "Setting of side bay is out of the link.";
-                        MessageBox.Show(text3);
+                        string message = (this.userUICulture == "zh-TW") ? "短車道設定超出節線長度" : "Setting of side bay is out of the link.";
+                        MessageBox.Show(message);
                         this.recovery();
                         return;
                     }
-                    if ((str == "內側") || (str == "Inside"))
+                    if ((side == "內側") || (side == "Inside"))
                     {
-                        if (((num2 != 0.0) && (num3 != double.Parse(this.alen))))
+                        if (((startPoint != 0.0) && (endPoint != double.Parse(this.alen))))
                         {
-                            string text4 = (this.userUICulture == "zh-TW") ? "內側短車道「起點要等於節線起點」或「終點要等於節線終點」" : "Side bay in left side need meet one situation at least: (1) Initial point is at 0 km. (2) End point equals to link length.";
-                            MessageBox.Show(text4);
+                            string message = (this.userUICulture == "zh-TW") ? "內側短車道「起點要等於節線起點」或「終點要等於節線終點」" : "Side bay in left side need meet one situation at least: (1) Initial point is at 0 km. (2) End point equals to link length.";
+                            MessageBox.Show(message);
                             this.recovery();
                             return;
                         }
-                        if (num5 < 2.8)
+                        if (laneWidth < 2.8)
                         {
-                            string text5 = (this.userUICulture == "zh-TW") ? "內側短車道道寬應大於或等於2.8公尺" : "Width of side bay in left side must be more than or equal to 2.8m.";
-                            MessageBox.Show(text5);
+                            string message = (this.userUICulture == "zh-TW") ? "內側短車道道寬應大於或等於2.8公尺" : "Width of side bay in left side must be more than or equal to 2.8m.";
+                            MessageBox.Show(message);
                             this.recovery();
                             return;
                         }
                     }
                     DependentLane item;
-                    if ((str == "內側") || (str == "Inside"))
-                        item = new DependentLane(DependentLanePosition.Inside, num2, num3, num4, num5);
+                    if ((side == "內側") || (side == "Inside"))
+                        item = new DependentLane(DependentLanePosition.Inside, startPoint, endPoint, laneNumbers, laneWidth);
                     else
-                        item = new DependentLane(DependentLanePosition.Outside, num2, num3, num4, num5);
+                        item = new DependentLane(DependentLanePosition.Outside, startPoint, endPoint, laneNumbers, laneWidth);
 
                     this.lanes.Add(item);
                 }
                 if (this.lanes.Count == 0)
                 {
-                    string text6 = (this.userUICulture == "zh-TW") ? "您尚未新增任何資料" : "No data is filled in.";
-                    MessageBox.Show(text6);
+                    string message = (this.userUICulture == "zh-TW") ? "您尚未新增任何資料" : "No data is filled in.";
+                    MessageBox.Show(message);
                 }
                 else
                 {
@@ -176,8 +175,8 @@ namespace PRITAZA
             }
             catch
             {
-                string text7 = (this.userUICulture == "zh-TW") ? "輸入欄位有誤,請檢查資料是否正確!" : "Please check the advance setting.";
-                MessageBox.Show(text7);
+                string message = (this.userUICulture == "zh-TW") ? "輸入欄位有誤,請檢查資料是否正確!" : "Please check the advance setting.";
+                MessageBox.Show(message);
                 this.recovery();
             }
         }
@@ -185,7 +184,7 @@ namespace PRITAZA
         private void cboHorizontalAlignment_SelectedIndexChanged(object sender, EventArgs e)
         {
             this.lanes.Clear();
-            foreach (DataGridViewRow row in (IEnumerable) this.dgvLane.Rows)
+            foreach (DataGridViewRow row in this.dgvLane.Rows)
             {
                 try
                 {
@@ -309,7 +308,7 @@ namespace PRITAZA
             resources.ApplyResources(this.dgvLane, "dgvLane");
             this.dgvLane.Name = "dgvLane";
             this.dgvLane.RowHeadersVisible = false;
-            this.dgvLane.RowTemplate.Height = 0x18;
+            this.dgvLane.RowTemplate.Height = 24;
             this.dgvLane.CellEnter += new DataGridViewCellEventHandler(this.dgvLane_CellEnter);
             resources.ApplyResources(this.btnConfirm, "btnConfirm");
             this.btnConfirm.Name = "btnConfirm";
@@ -325,14 +324,14 @@ namespace PRITAZA
             this.start.AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
             this.start.DecimalPlaces = 2;
             resources.ApplyResources(this.start, "start");
-            this.start.Increment = new decimal(new int[] { 1, 0, 0, 0x20000 });
+            this.start.Increment = new decimal(new int[] { 1, 0, 0, 131072 });
             this.start.Maximum = new decimal(new int[] { 20, 0, 0, 0 });
             this.start.Name = "start";
             this.start.Resizable = DataGridViewTriState.True;
             this.end.AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
             this.end.DecimalPlaces = 2;
             resources.ApplyResources(this.end, "end");
-            this.end.Increment = new decimal(new int[] { 1, 0, 0, 0x20000 });
+            this.end.Increment = new decimal(new int[] { 1, 0, 0, 131072 });
             this.end.Maximum = new decimal(new int[] { 20, 0, 0, 0 });
             this.end.Name = "end";
             this.end.Resizable = DataGridViewTriState.True;
@@ -342,7 +341,7 @@ namespace PRITAZA
             this.laneQty.Resizable = DataGridViewTriState.True;
             this.width.DecimalPlaces = 2;
             resources.ApplyResources(this.width, "width");
-            this.width.Increment = new decimal(new int[] { 1, 0, 0, 0x20000 });
+            this.width.Increment = new decimal(new int[] { 1, 0, 0, 131072 });
             this.width.Maximum = new decimal(new int[] { 20, 0, 0, 0 });
             this.width.Name = "width";
             this.width.Resizable = DataGridViewTriState.True;

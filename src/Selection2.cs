@@ -2,7 +2,6 @@ namespace PRITAZA
 {
     using DataGridViewNumericUpDownElements;
     using System;
-    using System.Collections;
     using System.Collections.Generic;
     using System.ComponentModel;
     using System.Drawing;
@@ -55,40 +54,40 @@ namespace PRITAZA
             this.areas.Clear();
             try
             {
-                double num = 0.0;
-                foreach (DataGridViewRow row in (IEnumerable) this.dgv.Rows)
+                double previousEnd = 0.0;
+                foreach (DataGridViewRow row in this.dgv.Rows)
                 {
-                    double num2 = double.Parse(row.Cells[1].Value.ToString());
-                    double num3 = double.Parse(row.Cells[2].Value.ToString());
-                    if (num2 >= num3)
+                    double startPoint = double.Parse(row.Cells[1].Value.ToString());
+                    double endPoint = double.Parse(row.Cells[2].Value.ToString());
+                    if (startPoint >= endPoint)
                     {
-                        string text = (this.userUICulture == "zh-TW") ? "終點要 > 並且 ≠ 起點" : "End point must be more than 0km.";
-                        MessageBox.Show(text);
+                        string message = (this.userUICulture == "zh-TW") ? "終點要 > 並且 ≠ 起點" : "End point must be more than 0km.";
+                        MessageBox.Show(message);
                         this.recovery();
                         return;
                     }
-                    if (num2 < num)
+                    if (startPoint < previousEnd)
                     {
-                        string text2 = (this.userUICulture == "zh-TW") ? "起點要 > 或 = 前一超車區終點" : "Initial point must be more than or equal to end point of previous side bay.";
-                        MessageBox.Show(text2);
+                        string message = (this.userUICulture == "zh-TW") ? "起點要 > 或 = 前一超車區終點" : "Initial point must be more than or equal to end point of previous side bay.";
+                        MessageBox.Show(message);
                         this.recovery();
                         return;
                     }
-                    num = num3;
-                    if ((num2 > double.Parse(this.alen)) || (num3 > double.Parse(this.alen)))
+                    previousEnd = endPoint;
+                    if ((startPoint > double.Parse(this.alen)) || (endPoint > double.Parse(this.alen)))
                     {
-                        string text3 = (this.userUICulture == "zh-TW") ? "超車區設定超出節線長度" : "Setting of overtake areas is out of the link.";
-                        MessageBox.Show(text3);
+                        string message = (this.userUICulture == "zh-TW") ? "超車區設定超出節線長度" : "Setting of overtake areas is out of the link.";
+                        MessageBox.Show(message);
                         this.recovery();
                         return;
                     }
-                    OverTakeArea item = new OverTakeArea(num2, num3);
+                    OverTakeArea item = new OverTakeArea(startPoint, endPoint);
                     this.areas.Add(item);
                 }
                 if (this.areas.Count == 0)
                 {
-                    string text4 = (this.userUICulture == "zh-TW") ? "您尚未新增任何資料" : "No data is filled in.";
-                    MessageBox.Show(text4);
+                    string message = (this.userUICulture == "zh-TW") ? "您尚未新增任何資料" : "No data is filled in.";
+                    MessageBox.Show(message);
                 }
                 else
                 {
@@ -106,8 +105,8 @@ namespace PRITAZA
             }
             catch
             {
-                string text5 = (this.userUICulture == "zh-TW") ? "輸入欄位有誤,請檢查資料是否正確!" : "Please check the advance setting.";
-                MessageBox.Show(text5);
+                string message = (this.userUICulture == "zh-TW") ? "輸入欄位有誤,請檢查資料是否正確!" : "Please check the advance setting.";
+                MessageBox.Show(message);
                 this.recovery();
             }
         }
@@ -115,7 +114,7 @@ namespace PRITAZA
         private void cboHorizontalAlignment_SelectedIndexChanged(object sender, EventArgs e)
         {
             this.areas.Clear();
-            foreach (DataGridViewRow row in (IEnumerable) this.dgv.Rows)
+            foreach (DataGridViewRow row in this.dgv.Rows)
             {
                 try
                 {
@@ -209,7 +208,7 @@ namespace PRITAZA
             resources.ApplyResources(this.dgv, "dgv");
             this.dgv.Name = "dgv";
             this.dgv.RowHeadersVisible = false;
-            this.dgv.RowTemplate.Height = 0x18;
+            this.dgv.RowTemplate.Height = 24;
             resources.ApplyResources(this.btnConfirm, "btnConfirm");
             this.btnConfirm.Name = "btnConfirm";
             this.btnConfirm.UseVisualStyleBackColor = true;
@@ -224,14 +223,14 @@ namespace PRITAZA
             this.Column1.AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
             this.Column1.DecimalPlaces = 2;
             resources.ApplyResources(this.Column1, "Column1");
-            this.Column1.Increment = new decimal(new int[] { 1, 0, 0, 0x20000 });
+            this.Column1.Increment = new decimal(new int[] { 1, 0, 0, 131072 });
             this.Column1.Maximum = new decimal(new int[] { 20, 0, 0, 0 });
             this.Column1.Name = "Column1";
             this.Column1.Resizable = DataGridViewTriState.True;
             this.Column2.AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
             this.Column2.DecimalPlaces = 2;
             resources.ApplyResources(this.Column2, "Column2");
-            this.Column2.Increment = new decimal(new int[] { 1, 0, 0, 0x20000 });
+            this.Column2.Increment = new decimal(new int[] { 1, 0, 0, 131072 });
             this.Column2.Maximum = new decimal(new int[] { 20, 0, 0, 0 });
             this.Column2.Name = "Column2";
             this.Column2.Resizable = DataGridViewTriState.True;

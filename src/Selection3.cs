@@ -38,7 +38,7 @@ namespace PRITAZA
         }
         private List<ReservedLane> lanes = new List<ReservedLane>();
         private List<ReservedLane> lanes_temp = new List<ReservedLane>();
-        private List<DependentLane> shortLanesLeft = new List<DependentLane>();
+        private List<DependentLane> shortLanes = new List<DependentLane>();
         private bool motorcycleSelected = false;
         private bool fastlaneSelected = false;
         private int shortLaneNumbers = 0;
@@ -49,12 +49,12 @@ namespace PRITAZA
             InitializeComponent();
         }
         public Selection3(FrmComplicatedAnalysis parent, bool motorcycleSelected, bool fastLaneSelected, int shortLaneNumbers,
-            List<DependentLane> shortLanesLeft, bool selectedLeft)
+            List<DependentLane> shortLanes, bool selectedLeft)
         {
             this.motorcycleSelected = motorcycleSelected;
             this.fastlaneSelected = fastLaneSelected;
             this.shortLaneNumbers = shortLaneNumbers;
-            this.shortLanesLeft = shortLanesLeft;
+            this.shortLanes = shortLanes;
             this.selectedLeft = selectedLeft;
             this.parent = parent;
 
@@ -144,12 +144,12 @@ namespace PRITAZA
             this.SetupGridView();
         }
         public Selection3(FrmComplicatedAnalysis parent, bool motorcycleSelected, bool fastlaneSelected, int shortLaneNumbers,
-            List<DependentLane> shortLanesLeft, bool selectedLeft, List<ReservedLane> lanes)
+            List<DependentLane> shortLanes, bool selectedLeft, List<ReservedLane> lanes)
         {
             this.motorcycleSelected = motorcycleSelected;
             this.fastlaneSelected = fastlaneSelected;
             this.shortLaneNumbers = shortLaneNumbers;
-            this.shortLanesLeft = shortLanesLeft;
+            this.shortLanes = shortLanes;
             this.selectedLeft = selectedLeft;
             this.parent = parent;
             this.lanes = lanes;
@@ -255,15 +255,15 @@ namespace PRITAZA
                 {
                     if (isInitialization == true)
                         dgv.Rows.Add();
-                    ((DataGridViewTextBoxCell)dgv.Rows[temp].Cells[0]).Value = revertlaneType(lane.laneType);
+                    dgv.Rows[temp].Cells[0].Value = revertlaneType(lane.laneType);
                     if (lane.startPoint != -1)
-                        ((DataGridViewNumericUpDownElements.DataGridViewNumericUpDownCell)dgv.Rows[temp].Cells[1]).Value = lane.startPoint;
+                        dgv.Rows[temp].Cells[1].Value = lane.startPoint;
                     if (lane.endPoint != -1)
-                        ((DataGridViewNumericUpDownElements.DataGridViewNumericUpDownCell)dgv.Rows[temp].Cells[2]).Value = lane.endPoint;
-                    ((DataGridViewComboBoxCell)dgv.Rows[temp].Cells[3]).Value = revertcontrolWay(lane.controlWay);
-                    ((DataGridViewComboBoxCell)dgv.Rows[temp].Cells[4]).Value = revertcarType(lane.carType1);
-                    ((DataGridViewComboBoxCell)dgv.Rows[temp].Cells[5]).Value = revertcarType(lane.carType2);
-                    ((DataGridViewComboBoxCell)dgv.Rows[temp].Cells[6]).Value = revertcarType(lane.carType3);
+                        dgv.Rows[temp].Cells[2].Value = lane.endPoint;
+                    dgv.Rows[temp].Cells[3].Value = revertcontrolWay(lane.controlWay);
+                    dgv.Rows[temp].Cells[4].Value = revertcarType(lane.carType1);
+                    dgv.Rows[temp].Cells[5].Value = revertcarType(lane.carType2);
+                    dgv.Rows[temp].Cells[6].Value = revertcarType(lane.carType3);
 
                     // [情況1] 機慢車道"關閉"時，快車道/混合車道的 startpoint/endpoint/controlway GridViewCell 不可編輯
                     if (motorcycleSelected == false && (lane.laneType == LaneType.Fast || lane.laneType == LaneType.Mixed))
@@ -439,8 +439,8 @@ namespace PRITAZA
                     {
                         dgv.Rows.Add();
                         dgv.Rows[i].Cells[0].Value = (userUICulture == "zh-TW" ? "短車道" + i.ToString() : "Side Bay " + i.ToString());
-                        dgv.Rows[i].Cells[1].Value = shortLanesLeft[i - 1].startPoint;
-                        dgv.Rows[i].Cells[2].Value = shortLanesLeft[i - 1].endPoint;
+                        dgv.Rows[i].Cells[1].Value = shortLanes[i - 1].startPoint;
+                        dgv.Rows[i].Cells[2].Value = shortLanes[i - 1].endPoint;
                         dgv.Rows[i].Cells[1].ReadOnly = true;
                         dgv.Rows[i].Cells[2].ReadOnly = true;
                     }
@@ -471,7 +471,7 @@ namespace PRITAZA
             foreach (DataGridViewRow row in dgv.Rows)
             {
                 // 預設 控制方式選項
-                ((DataGridViewComboBoxCell)row.Cells[3]).Value = (userUICulture == "zh-TW" ? "非專用道" : "Non-restricted Lane");
+                row.Cells[3].Value = (userUICulture == "zh-TW" ? "非專用道" : "Non-restricted Lane");
             }
         }
         private void btnConfirm_Click(object sender, EventArgs e)
@@ -483,19 +483,19 @@ namespace PRITAZA
                 foreach (DataGridViewRow row in dgv.Rows)
                 {
                     //取得變數
-                    LaneType laneType = getLaneType(((DataGridViewTextBoxCell)row.Cells[0]).Value.ToString());
-                    double startPoint = ((DataGridViewTextBoxCell)row.Cells[1]).Value != null ? double.Parse(((DataGridViewTextBoxCell)row.Cells[1]).Value.ToString()) : -1;
-                    double endPoint = ((DataGridViewTextBoxCell)row.Cells[2]).Value != null ? double.Parse(((DataGridViewTextBoxCell)row.Cells[2]).Value.ToString()) : -1;
-                    ControlWay controlWay = getControlWay(((DataGridViewComboBoxCell)row.Cells[3]).Value.ToString());
-                    CarType carType1 = ((DataGridViewComboBoxCell)row.Cells[4]).Value != null ? (CarType)getCarType(((DataGridViewComboBoxCell)row.Cells[4]).Value.ToString()) : 0;
-                    CarType carType2 = ((DataGridViewComboBoxCell)row.Cells[5]).Value != null ? (CarType)getCarType(((DataGridViewComboBoxCell)row.Cells[5]).Value.ToString()) : 0;
-                    CarType carType3 = ((DataGridViewComboBoxCell)row.Cells[6]).Value != null ? (CarType)getCarType(((DataGridViewComboBoxCell)row.Cells[6]).Value.ToString()) : 0;
+                    LaneType laneType = getLaneType(row.Cells[0].Value.ToString());
+                    double startPoint = row.Cells[1].Value != null ? double.Parse(row.Cells[1].Value.ToString()) : -1;
+                    double endPoint = row.Cells[2].Value != null ? double.Parse(row.Cells[2].Value.ToString()) : -1;
+                    ControlWay controlWay = getControlWay(row.Cells[3].Value.ToString());
+                    CarType carType1 = row.Cells[4].Value != null ? getCarType(row.Cells[4].Value.ToString()) : 0;
+                    CarType carType2 = row.Cells[5].Value != null ? getCarType(row.Cells[5].Value.ToString()) : 0;
+                    CarType carType3 = row.Cells[6].Value != null ? getCarType(row.Cells[6].Value.ToString()) : 0;
 
                     // [問題1] 使用車種相同
                     if ((carType2 != 0) && (carType1 == carType2 || carType2 == carType3 || carType3 == carType1))
                     {
                         string ad_temp = (userUICulture == "zh-TW" ? "  使用車種重複" : " - Same Vehicle type is been selected.");
-                        MessageBox.Show(((DataGridViewTextBoxCell)row.Cells[0]).Value.ToString() + ad_temp);
+                        MessageBox.Show(row.Cells[0].Value.ToString() + ad_temp);
                         this.recovery();
                         return;
                     }
@@ -503,7 +503,7 @@ namespace PRITAZA
                     if (controlWay != ControlWay.D && carType1 == CarType.NA)
                     {
                         string message = (userUICulture == "zh-TW" ? "  請選擇使用車種" : " - Please select at least one vehicle type.");
-                        MessageBox.Show(((DataGridViewTextBoxCell)row.Cells[0]).Value.ToString() + message);
+                        MessageBox.Show(row.Cells[0].Value.ToString() + message);
                         this.recovery();
                         return;
                     }

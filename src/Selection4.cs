@@ -109,9 +109,9 @@ namespace PRITAZA
                         try
                         {
                             if (isInitialization) dgv2.Rows.Add();
-                            (dgv2.Rows[index].Cells[0] as DataGridViewTextBoxCell).Value = index + 1;
-                            (dgv2.Rows[index].Cells[1] as DataGridViewNumericUpDownElements.DataGridViewNumericUpDownCell).Value = item.start;
-                            (dgv2.Rows[index].Cells[2] as DataGridViewNumericUpDownElements.DataGridViewNumericUpDownCell).Value = item.elevation;
+                            dgv2.Rows[index].Cells[0].Value = index + 1;
+                            dgv2.Rows[index].Cells[1].Value = item.start;
+                            dgv2.Rows[index].Cells[2].Value = item.elevation;
                             index++;
                         }
                         catch
@@ -127,10 +127,10 @@ namespace PRITAZA
                         try
                         {
                             if (isInitialization) dgv1.Rows.Add();
-                            (dgv1.Rows[index].Cells[0] as DataGridViewTextBoxCell).Value = index + 1;
-                            (dgv1.Rows[index].Cells[1] as DataGridViewNumericUpDownElements.DataGridViewNumericUpDownCell).Value = item.start;
-                            (dgv1.Rows[index].Cells[2] as DataGridViewNumericUpDownElements.DataGridViewNumericUpDownCell).Value = item.end;
-                            (dgv1.Rows[index].Cells[3] as DataGridViewNumericUpDownElements.DataGridViewNumericUpDownCell).Value = item.slope;
+                            dgv1.Rows[index].Cells[0].Value = index + 1;
+                            dgv1.Rows[index].Cells[1].Value = item.start;
+                            dgv1.Rows[index].Cells[2].Value = item.end;
+                            dgv1.Rows[index].Cells[3].Value = item.slope;
                             index++;
                         }
                         catch
@@ -222,8 +222,8 @@ namespace PRITAZA
                     {
                         try
                         {
-                            double start = double.Parse(((DataGridViewNumericUpDownElements.DataGridViewNumericUpDownCell)item.Cells[1]).Value.ToString());
-                            double elevation = double.Parse(((DataGridViewNumericUpDownElements.DataGridViewNumericUpDownCell)item.Cells[2]).Value.ToString());
+                            double start = double.Parse(item.Cells[1].Value.ToString());
+                            double elevation = double.Parse(item.Cells[2].Value.ToString());
                             Elevation eleva = new Elevation(start, elevation);
                             elevations.Add(eleva);
                         }
@@ -254,9 +254,9 @@ namespace PRITAZA
 
                         try
                         {
-                            double start = double.Parse(((DataGridViewNumericUpDownElements.DataGridViewNumericUpDownCell)item.Cells[1]).Value.ToString());
-                            double end = double.Parse((((DataGridViewNumericUpDownElements.DataGridViewNumericUpDownCell)item.Cells[2]).Value.ToString()));
-                            double slope = double.Parse(((DataGridViewNumericUpDownElements.DataGridViewNumericUpDownCell)item.Cells[3]).Value.ToString());
+                            double start = double.Parse(item.Cells[1].Value.ToString());
+                            double end = double.Parse(item.Cells[2].Value.ToString());
+                            double slope = double.Parse(item.Cells[3].Value.ToString());
                             Slope slop = new Slope(start, end, slope);
                             slopes.Add(slop);
 
@@ -311,8 +311,8 @@ namespace PRITAZA
 
                         foreach (DataGridViewRow item in dgv2.Rows)
                         {
-                            double start = double.Parse(((DataGridViewNumericUpDownElements.DataGridViewNumericUpDownCell)item.Cells[1]).Value.ToString());
-                            double elevation = double.Parse((((DataGridViewNumericUpDownElements.DataGridViewNumericUpDownCell)item.Cells[2]).Value.ToString()));
+                            double start = double.Parse(item.Cells[1].Value.ToString());
+                            double elevation = double.Parse(item.Cells[2].Value.ToString());
                             Elevation eleva = new Elevation(start, elevation);
                             elevations.Add(eleva);
                         }
@@ -337,12 +337,12 @@ namespace PRITAZA
                         break;
                     case SlopeSelection.Slope:
 
-                        double end2 = 0;
+                        double previousEnd = 0;
                         foreach (DataGridViewRow item in dgv1.Rows)
                         {
-                            double start = double.Parse(((DataGridViewNumericUpDownElements.DataGridViewNumericUpDownCell)item.Cells[1]).Value.ToString());
-                            double end = double.Parse((((DataGridViewNumericUpDownElements.DataGridViewNumericUpDownCell)item.Cells[2]).Value.ToString()));
-                            double slope = double.Parse((((DataGridViewNumericUpDownElements.DataGridViewNumericUpDownCell)item.Cells[3]).Value.ToString()));
+                            double start = double.Parse(item.Cells[1].Value.ToString());
+                            double end = double.Parse(item.Cells[2].Value.ToString());
+                            double slope = double.Parse(item.Cells[3].Value.ToString());
 
                             /* END must be larger than START */
                             if (start >= end)
@@ -353,14 +353,14 @@ namespace PRITAZA
                                 return;
                             }
                             /* START must be larger or equal */
-                            if (start < end2)
+                            if (start < previousEnd)
                             {
                                 string msg = userUICulture == @"zh-TW" ? "起點要 > 或 = 前一坡度路段終點" : "Initial point must be more than or equal to end point of previous side bay.";
                                 MessageBox.Show(msg);
                                 recovery();
                                 return;
                             }
-                            end2 = end;
+                            previousEnd = end;
                             /* START & END must be smaller than or equal to Length */
                             if (start > double.Parse(alen) || end > double.Parse(alen))
                             {
@@ -428,7 +428,6 @@ namespace PRITAZA
             elevations = elevations_temp;
             slopes_temp = new List<Slope>();
             elevations_temp = new List<Elevation>();
-            return;
         }
 
         private IContainer components = null;
