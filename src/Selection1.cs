@@ -13,7 +13,7 @@ namespace PRITAZA
         private FrmComplicatedAnalysis parent;
         private IContainer components = null;
         private Label label2;
-        private ComboBox cboHorizontalAlignment;
+        private ComboBox cboCount;
         private Panel panel1;
         private DataGridView dgvLane;
         private Button btnConfirm;
@@ -181,7 +181,7 @@ namespace PRITAZA
             }
         }
 
-        private void cboHorizontalAlignment_SelectedIndexChanged(object sender, EventArgs e)
+        private void cboCount_SelectedIndexChanged(object sender, EventArgs e)
         {
             this.lanes.Clear();
             foreach (DataGridViewRow row in this.dgvLane.Rows)
@@ -276,7 +276,7 @@ namespace PRITAZA
             ComponentResourceManager resources = new ComponentResourceManager(typeof(Selection1));
             DataGridViewCellStyle style = new DataGridViewCellStyle();
             this.label2 = new Label();
-            this.cboHorizontalAlignment = new ComboBox();
+            this.cboCount = new ComboBox();
             this.panel1 = new Panel();
             this.dgvLane = new DataGridView();
             this.btnConfirm = new Button();
@@ -290,12 +290,12 @@ namespace PRITAZA
             base.SuspendLayout();
             resources.ApplyResources(this.label2, "label2");
             this.label2.Name = "label2";
-            this.cboHorizontalAlignment.DropDownStyle = ComboBoxStyle.DropDownList;
-            this.cboHorizontalAlignment.FormattingEnabled = true;
-            this.cboHorizontalAlignment.Items.AddRange(new object[] { resources.GetString("cboHorizontalAlignment.Items"), resources.GetString("cboHorizontalAlignment.Items1"), resources.GetString("cboHorizontalAlignment.Items2"), resources.GetString("cboHorizontalAlignment.Items3") });
-            resources.ApplyResources(this.cboHorizontalAlignment, "cboHorizontalAlignment");
-            this.cboHorizontalAlignment.Name = "cboHorizontalAlignment";
-            this.cboHorizontalAlignment.SelectedIndexChanged += new EventHandler(this.cboHorizontalAlignment_SelectedIndexChanged);
+            this.cboCount.DropDownStyle = ComboBoxStyle.DropDownList;
+            this.cboCount.FormattingEnabled = true;
+            this.cboCount.Items.AddRange(new object[] { resources.GetString("cboCount.Items"), resources.GetString("cboCount.Items1"), resources.GetString("cboCount.Items2"), resources.GetString("cboCount.Items3") });
+            resources.ApplyResources(this.cboCount, "cboCount");
+            this.cboCount.Name = "cboCount";
+            this.cboCount.SelectedIndexChanged += new EventHandler(this.cboCount_SelectedIndexChanged);
             this.panel1.Controls.Add(this.dgvLane);
             resources.ApplyResources(this.panel1, "panel1");
             this.panel1.Name = "panel1";
@@ -349,7 +349,7 @@ namespace PRITAZA
             base.AutoScaleMode = AutoScaleMode.Font;
             base.Controls.Add(this.btnConfirm);
             base.Controls.Add(this.panel1);
-            base.Controls.Add(this.cboHorizontalAlignment);
+            base.Controls.Add(this.cboCount);
             base.Controls.Add(this.label2);
             this.MaximizeBox = false;
             base.Name = "Selection1";
@@ -376,7 +376,7 @@ namespace PRITAZA
             if (this.lanes.Count != 0)
             {
                 this.FillInDataToGridView(true);
-                this.cboHorizontalAlignment.SelectedIndex = this.lanes.Count;
+                this.cboCount.SelectedIndex = this.lanes.Count;
             }
         }
 

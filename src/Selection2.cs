@@ -12,7 +12,7 @@ namespace PRITAZA
     {
         private FrmComplicatedAnalysis parent;
         private IContainer components = null;
-        private ComboBox cboHorizontalAlignment;
+        private ComboBox cboCount;
         private Label label2;
         private Panel panel1;
         private DataGridView dgv;
@@ -111,7 +111,7 @@ namespace PRITAZA
             }
         }
 
-        private void cboHorizontalAlignment_SelectedIndexChanged(object sender, EventArgs e)
+        private void cboCount_SelectedIndexChanged(object sender, EventArgs e)
         {
             this.areas.Clear();
             foreach (DataGridViewRow row in this.dgv.Rows)
@@ -177,7 +177,7 @@ namespace PRITAZA
         {
             ComponentResourceManager resources = new ComponentResourceManager(typeof(Selection2));
             DataGridViewCellStyle style = new DataGridViewCellStyle();
-            this.cboHorizontalAlignment = new ComboBox();
+            this.cboCount = new ComboBox();
             this.label2 = new Label();
             this.panel1 = new Panel();
             this.dgv = new DataGridView();
@@ -188,12 +188,12 @@ namespace PRITAZA
             this.panel1.SuspendLayout();
             ((ISupportInitialize) this.dgv).BeginInit();
             base.SuspendLayout();
-            this.cboHorizontalAlignment.DropDownStyle = ComboBoxStyle.DropDownList;
-            this.cboHorizontalAlignment.FormattingEnabled = true;
-            this.cboHorizontalAlignment.Items.AddRange(new object[] { resources.GetString("cboHorizontalAlignment.Items"), resources.GetString("cboHorizontalAlignment.Items1"), resources.GetString("cboHorizontalAlignment.Items2"), resources.GetString("cboHorizontalAlignment.Items3"), resources.GetString("cboHorizontalAlignment.Items4"), resources.GetString("cboHorizontalAlignment.Items5") });
-            resources.ApplyResources(this.cboHorizontalAlignment, "cboHorizontalAlignment");
-            this.cboHorizontalAlignment.Name = "cboHorizontalAlignment";
-            this.cboHorizontalAlignment.SelectedIndexChanged += new EventHandler(this.cboHorizontalAlignment_SelectedIndexChanged);
+            this.cboCount.DropDownStyle = ComboBoxStyle.DropDownList;
+            this.cboCount.FormattingEnabled = true;
+            this.cboCount.Items.AddRange(new object[] { resources.GetString("cboCount.Items"), resources.GetString("cboCount.Items1"), resources.GetString("cboCount.Items2"), resources.GetString("cboCount.Items3"), resources.GetString("cboCount.Items4"), resources.GetString("cboCount.Items5") });
+            resources.ApplyResources(this.cboCount, "cboCount");
+            this.cboCount.Name = "cboCount";
+            this.cboCount.SelectedIndexChanged += new EventHandler(this.cboCount_SelectedIndexChanged);
             resources.ApplyResources(this.label2, "label2");
             this.label2.Name = "label2";
             this.panel1.Controls.Add(this.dgv);
@@ -238,7 +238,7 @@ namespace PRITAZA
             base.AutoScaleMode = AutoScaleMode.Font;
             base.Controls.Add(this.btnConfirm);
             base.Controls.Add(this.panel1);
-            base.Controls.Add(this.cboHorizontalAlignment);
+            base.Controls.Add(this.cboCount);
             base.Controls.Add(this.label2);
             this.MaximizeBox = false;
             base.Name = "Selection2";
@@ -265,7 +265,7 @@ namespace PRITAZA
             if (this.areas.Count != 0)
             {
                 this.FillInDataToGridView(true);
-                this.cboHorizontalAlignment.SelectedIndex = this.areas.Count;
+                this.cboCount.SelectedIndex = this.areas.Count;
             }
         }
     }

@@ -40,8 +40,8 @@ namespace PRITAZA
             this.alen = alen;
             InitializeComponent();
             panel4.Visible = false;
-            ConfigureCboHorizontalAlignment();
-            cboHorizontalAlignment.Text = "0";
+            ConfigureCboCount();
+            cboCount.Text = "0";
         }
 
         public Selection4(FrmComplicatedAnalysis parent, bool selectedLeft, List<Elevation> elevations, string alen)
@@ -55,7 +55,7 @@ namespace PRITAZA
             this.alen = alen;
             InitializeComponent();
             panel4.Visible = false;
-            ConfigureCboHorizontalAlignment();
+            ConfigureCboCount();
         }
         public Selection4(FrmComplicatedAnalysis parent, bool selectedLeft, List<Slope> slopes, string alen)
         {
@@ -68,7 +68,7 @@ namespace PRITAZA
             this.alen = alen;
             InitializeComponent();
             panel4.Visible = true;
-            ConfigureCboHorizontalAlignment();
+            ConfigureCboCount();
         }
 
         private void Selection4_Load(object sender, EventArgs e)
@@ -79,7 +79,7 @@ namespace PRITAZA
                     if (elevations.Count != 0)
                     {
                         FillInDataToGridView(true);
-                        cboHorizontalAlignment.SelectedIndex = elevations.Count;
+                        cboCount.SelectedIndex = elevations.Count;
                     }
                     labNote.Visible = false;
                     break;
@@ -88,7 +88,7 @@ namespace PRITAZA
                     {
                         FillInDataToGridView(true);
                         btn2.PerformClick();
-                        cboHorizontalAlignment.SelectedIndex = slopes.Count;
+                        cboCount.SelectedIndex = slopes.Count;
                     }
                     labNote.Visible = true;
                     break;
@@ -145,17 +145,17 @@ namespace PRITAZA
             }
         }
 
-        private void ConfigureCboHorizontalAlignment()
+        private void ConfigureCboCount()
         {
-            cboHorizontalAlignment.Items.Clear();
+            cboCount.Items.Clear();
             for (int i = 0; i <= 50; i++)
             {
-                cboHorizontalAlignment.Items.Insert(i, i);
+                cboCount.Items.Insert(i, i);
             }
         }
 
         /// <summary>
-        /// when click btn1 or btn2 , need to anchor cboHorizontalAlignment's item
+        /// when click btn1 or btn2 , need to anchor cboCount's item
         /// </summary>
         public void AnchorCboBoxSelectedIndex()
         {
@@ -164,13 +164,13 @@ namespace PRITAZA
                 case SlopeSelection.Elevation:
                     if (elevations != null && elevations.Count > 0)
                     {
-                        cboHorizontalAlignment.SelectedIndex = elevations.Count;
+                        cboCount.SelectedIndex = elevations.Count;
                     }
                     break;
                 case SlopeSelection.Slope:
                     if (slopes != null && slopes.Count > 0)
                     {
-                        cboHorizontalAlignment.SelectedIndex = slopes.Count;
+                        cboCount.SelectedIndex = slopes.Count;
                     }
                     break;
                 default:
@@ -190,7 +190,7 @@ namespace PRITAZA
                 panel2.Visible = true;
                 panel4.Visible = false;
                 labNote.Visible = false;
-                cboHorizontalAlignment.Text = dgv2.RowCount.ToString();
+                cboCount.Text = dgv2.RowCount.ToString();
             }
             else
             {
@@ -199,19 +199,19 @@ namespace PRITAZA
                 panel4.Visible = true;
                 panel2.Visible = false;
                 labNote.Visible = true;
-                cboHorizontalAlignment.Text = dgv1.RowCount.ToString();
+                cboCount.Text = dgv1.RowCount.ToString();
             }
 
-            /* anchor cboHorizontalAlignment's item*/
+            /* anchor cboCount's item*/
             AnchorCboBoxSelectedIndex();
 
             FillInDataToGridView(false);
 
         }
 
-        private void cboHorizontalAlignment_SelectedIndexChanged(object sender, EventArgs e)
+        private void cboCount_SelectedIndexChanged(object sender, EventArgs e)
         {
-            /* selected index of index from cboHorizontalAlignment */
+            /* selected index of index from cboCount */
             int count = ((ComboBox)sender).SelectedIndex;
 
             switch (slopeSelection)
@@ -297,7 +297,7 @@ namespace PRITAZA
 
             slopes.Clear();
 
-            if (cboHorizontalAlignment.SelectedIndex == 0)
+            if (cboCount.SelectedIndex == 0)
             {
                 this.Close();
                 return;
@@ -454,7 +454,7 @@ namespace PRITAZA
             this.dgv1 = new DataGridView();
             this.panel2 = new Panel();
             this.dgv2 = new DataGridView();
-            this.cboHorizontalAlignment = new ComboBox();
+            this.cboCount = new ComboBox();
             this.label2 = new Label();
             this.btnConfirm = new Button();
             this.colNo = new DataGridViewTextBoxColumn();
@@ -493,7 +493,7 @@ namespace PRITAZA
             this.panel1.Controls.Add(this.labNote);
             this.panel1.Controls.Add(this.panel4);
             this.panel1.Controls.Add(this.panel2);
-            this.panel1.Controls.Add(this.cboHorizontalAlignment);
+            this.panel1.Controls.Add(this.cboCount);
             this.panel1.Controls.Add(this.label2);
             resources.ApplyResources(this.panel1, "panel1");
             this.panel1.Name = "panel1";
@@ -548,13 +548,13 @@ namespace PRITAZA
             this.dgv2.RowHeadersVisible = false;
             this.dgv2.RowTemplate.Height = 24;
             // 
-            // cboHorizontalAlignment
+            // cboCount
             // 
-            this.cboHorizontalAlignment.DropDownStyle = ComboBoxStyle.DropDownList;
-            this.cboHorizontalAlignment.FormattingEnabled = true;
-            resources.ApplyResources(this.cboHorizontalAlignment, "cboHorizontalAlignment");
-            this.cboHorizontalAlignment.Name = "cboHorizontalAlignment";
-            this.cboHorizontalAlignment.SelectedIndexChanged += new EventHandler(this.cboHorizontalAlignment_SelectedIndexChanged);
+            this.cboCount.DropDownStyle = ComboBoxStyle.DropDownList;
+            this.cboCount.FormattingEnabled = true;
+            resources.ApplyResources(this.cboCount, "cboCount");
+            this.cboCount.Name = "cboCount";
+            this.cboCount.SelectedIndexChanged += new EventHandler(this.cboCount_SelectedIndexChanged);
             // 
             // label2
             // 
@@ -661,7 +661,7 @@ namespace PRITAZA
         private Button btn1;
         private Button btn2;
         private Panel panel1;
-        private ComboBox cboHorizontalAlignment;
+        private ComboBox cboCount;
         private Label label2;
         private Panel panel2;
         private DataGridView dgv1;

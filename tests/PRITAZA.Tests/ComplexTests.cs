@@ -26,7 +26,7 @@ namespace PRITAZA.Tests
 
         private static void FillSideBay(Form dialog, decimal start, decimal end)
         {
-            Get<ComboBox>(dialog, "cboHorizontalAlignment").SelectedIndex = 1;
+            Get<ComboBox>(dialog, "cboCount").SelectedIndex = 1;
             Get<DataGridView>(dialog, "dgvLane").Rows[0].SetValues(1, "Outside", start, end, 1m, 3m);
             Ui.Click(dialog, "btnConfirm");
         }
@@ -68,7 +68,7 @@ namespace PRITAZA.Tests
                 {
                     if (!(w is Selection4)) return;
                     Ui.Click(w, "btn2");
-                    Get<ComboBox>(w, "cboHorizontalAlignment").SelectedIndex = 1;
+                    Get<ComboBox>(w, "cboCount").SelectedIndex = 1;
                     Get<DataGridView>(w, "dgv1").Rows[0].SetValues(1, 0m, 1.5m, -2.5m);
                     Ui.Click(w, "btnConfirm");
                 });
@@ -93,7 +93,7 @@ namespace PRITAZA.Tests
                 FrmComplicatedAnalysis f = NewForm(Ui.Main(true), "PRITAZA1");
                 var messages = ConfirmTwice<Selection1>(f, "btnShortLanesLeft", w =>
                 {
-                    Get<ComboBox>(w, "cboHorizontalAlignment").SelectedIndex = 2;
+                    Get<ComboBox>(w, "cboCount").SelectedIndex = 2;
                     Get<DataGridView>(w, "dgvLane").Rows[0].SetValues(1, "Outside", 0.2m, 0.5m, 1m, 3m);
                     Get<DataGridView>(w, "dgvLane").Rows[1].SetValues(2, "Outside", 0.4m, 0.8m, 1m, 3m);
                 });
@@ -103,7 +103,7 @@ namespace PRITAZA.Tests
                 f.overTakeAreaRight.Add(new OverTakeArea(0.1, 0.3));
                 messages = ConfirmTwice<Selection2>(f, "btnOverTakeAreaRight", w =>
                 {
-                    Get<ComboBox>(w, "cboHorizontalAlignment").SelectedIndex = 2;
+                    Get<ComboBox>(w, "cboCount").SelectedIndex = 2;
                     Get<DataGridView>(w, "dgv").Rows[1].SetValues(2, 0.2m, 0.6m);
                 });
                 Assert.Equal(2, messages.Count(m => m.StartsWith("Initial point")));
@@ -120,7 +120,7 @@ namespace PRITAZA.Tests
                 f.slopeRight.Add(new Slope(0, 1, 4.5));
                 messages = ConfirmTwice<Selection4>(f, "btnSlopeRight", w =>
                 {
-                    Get<ComboBox>(w, "cboHorizontalAlignment").SelectedIndex = 2;
+                    Get<ComboBox>(w, "cboCount").SelectedIndex = 2;
                     Get<DataGridView>(w, "dgv1").Rows[1].SetValues(2, 0.5m, 1.2m, 2m);
                 });
                 Assert.Equal(2, messages.Count(m => m.StartsWith("Initial point")));
@@ -132,7 +132,7 @@ namespace PRITAZA.Tests
                 messages = ConfirmTwice<Selection4>(f, "btnSlopeLeft", w =>
                 {
                     Ui.Click(w, "btn2");
-                    Get<ComboBox>(w, "cboHorizontalAlignment").SelectedIndex = 1;
+                    Get<ComboBox>(w, "cboCount").SelectedIndex = 1;
                 });
                 Assert.Equal(new[] { "Please check the advance setting.", "Please check the advance setting." }, messages);
                 Assert.Equal(new[] { 100.0, 110.0 }, f.elevationLeft.Select(el => el.elevation).ToArray());
