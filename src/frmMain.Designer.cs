@@ -60,7 +60,7 @@ namespace PRITAZA
             this.mnuViewOutputTxt = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripMenuItem5 = new System.Windows.Forms.ToolStripSeparator();
             this.mnuManualMode = new System.Windows.Forms.ToolStripMenuItem();
-            this.mnuAtuoMode = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuAutoMode = new System.Windows.Forms.ToolStripMenuItem();
             this.說明HToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuHelp = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuHelpIndex = new System.Windows.Forms.ToolStripMenuItem();
@@ -345,7 +345,7 @@ namespace PRITAZA
             this.mnuViewOutputTxt,
             this.toolStripMenuItem5,
             this.mnuManualMode,
-            this.mnuAtuoMode});
+            this.mnuAutoMode});
             this.toolStripMenuItem_Mode.Name = "toolStripMenuItem_Mode";
             resources.ApplyResources(this.toolStripMenuItem_Mode, "toolStripMenuItem_Mode");
             // 
@@ -372,13 +372,13 @@ namespace PRITAZA
             resources.ApplyResources(this.mnuManualMode, "mnuManualMode");
             this.mnuManualMode.Click += new System.EventHandler(this.mnuManualMode_Click);
             // 
-            // mnuAtuoMode
+            // mnuAutoMode
             // 
-            this.mnuAtuoMode.Checked = true;
-            this.mnuAtuoMode.CheckState = System.Windows.Forms.CheckState.Checked;
-            this.mnuAtuoMode.Name = "mnuAtuoMode";
-            resources.ApplyResources(this.mnuAtuoMode, "mnuAtuoMode");
-            this.mnuAtuoMode.Click += new System.EventHandler(this.mnuAtuoMode_Click);
+            this.mnuAutoMode.Checked = true;
+            this.mnuAutoMode.CheckState = System.Windows.Forms.CheckState.Checked;
+            this.mnuAutoMode.Name = "mnuAutoMode";
+            resources.ApplyResources(this.mnuAutoMode, "mnuAutoMode");
+            this.mnuAutoMode.Click += new System.EventHandler(this.mnuAutoMode_Click);
             // 
             // 說明HToolStripMenuItem
             // 
@@ -482,7 +482,7 @@ namespace PRITAZA
         private System.Windows.Forms.ToolStripMenuItem mnuBrowser;
         private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem_Mode;
         private System.Windows.Forms.ToolStripMenuItem mnuManualMode;
-        private System.Windows.Forms.ToolStripMenuItem mnuAtuoMode;
+        private System.Windows.Forms.ToolStripMenuItem mnuAutoMode;
         private System.Windows.Forms.ToolStripMenuItem 說明HToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem mnuHelp;
         private System.Windows.Forms.ToolStripMenuItem mnuHelpIndex;

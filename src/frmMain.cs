@@ -66,20 +66,20 @@ namespace PRITAZA
             //若無開啟任何專案檔，顯示起始畫面
             if (MdiChildren.Length == 0)
             {
-                ShowStrartUpForm();
+                ShowStartUpForm();
             }
 
             switch (_selection)
             {
                 case Selection.SimpleMode:
                     mnuManualMode.CheckState = CheckState.Unchecked;
-                    mnuAtuoMode.CheckState = CheckState.Checked;
-                    mnuAtuoMode.Enabled = true;
+                    mnuAutoMode.CheckState = CheckState.Checked;
+                    mnuAutoMode.Enabled = true;
                     break;
                 case Selection.ComplicatedMode:
                     mnuManualMode.CheckState = CheckState.Checked;
-                    mnuAtuoMode.CheckState = CheckState.Unchecked;
-                    mnuAtuoMode.Enabled = false;  //選擇複合模式，無自動模式
+                    mnuAutoMode.CheckState = CheckState.Unchecked;
+                    mnuAutoMode.Enabled = false;  //選擇複合模式，無自動模式
                     break;
             }
         }
@@ -140,7 +140,7 @@ namespace PRITAZA
         }
         #endregion
 
-        private void ShowStrartUpForm()
+        private void ShowStartUpForm()
         {
             //#------show screen form
             THCSCommon.frmStartUp frmS = new THCSCommon.frmStartUp(this, THCSCommon.SysFuns.THCSModules.PRITAZA);
@@ -682,13 +682,13 @@ namespace PRITAZA
                 {
                     case Selection.SimpleMode:
                         this.mnuManualMode.CheckState = CheckState.Unchecked;
-                        this.mnuAtuoMode.CheckState = CheckState.Checked;
-                        this.mnuAtuoMode.Enabled = true;
+                        this.mnuAutoMode.CheckState = CheckState.Checked;
+                        this.mnuAutoMode.Enabled = true;
                         break;
                     case Selection.ComplicatedMode:
                         this.mnuManualMode.CheckState = CheckState.Checked;
-                        this.mnuAtuoMode.CheckState = CheckState.Unchecked;
-                        this.mnuAtuoMode.Enabled = false;  //選擇複合模式，無自動模式
+                        this.mnuAutoMode.CheckState = CheckState.Unchecked;
+                        this.mnuAutoMode.Enabled = false;  //選擇複合模式，無自動模式
                         break;
                 }
             }
@@ -704,13 +704,13 @@ namespace PRITAZA
                 {
                     case Selection.SimpleMode:
                         this.mnuManualMode.CheckState = CheckState.Unchecked;
-                        this.mnuAtuoMode.CheckState = CheckState.Checked;
-                        this.mnuAtuoMode.Enabled = true;
+                        this.mnuAutoMode.CheckState = CheckState.Checked;
+                        this.mnuAutoMode.Enabled = true;
                         break;
                     case Selection.ComplicatedMode:
                         this.mnuManualMode.CheckState = CheckState.Checked;
-                        this.mnuAtuoMode.CheckState = CheckState.Unchecked;
-                        this.mnuAtuoMode.Enabled = false;  //選擇複合模式，無自動模式
+                        this.mnuAutoMode.CheckState = CheckState.Unchecked;
+                        this.mnuAutoMode.Enabled = false;  //選擇複合模式，無自動模式
                         break;
                 }
             }
@@ -752,7 +752,7 @@ namespace PRITAZA
         }
         #endregion
 
-        private void mnuAtuoMode_Click(object sender, EventArgs e)
+        private void mnuAutoMode_Click(object sender, EventArgs e)
         {
 
             CheckMode(1, true);  //自動模式
@@ -778,7 +778,7 @@ namespace PRITAZA
                 {
                     lblAnalysisMode.Text = "目前模式：[自動模式]";
                 }
-                mnuAtuoMode.Checked = true;
+                mnuAutoMode.Checked = true;
                 mnuManualMode.Checked = false;
 
                 foreach (Form mdiForm in this.MdiChildren)  //取得目前所有MdiChild
@@ -805,7 +805,7 @@ namespace PRITAZA
                     lblAnalysisMode.Text = "目前模式：[手動模式]";
                 }
 
-                mnuAtuoMode.Checked = false;
+                mnuAutoMode.Checked = false;
                 mnuManualMode.Checked = true;
 
                 foreach (Form mdiForm in this.MdiChildren)  //取得目前所有MdiChild
@@ -818,11 +818,11 @@ namespace PRITAZA
                 }
                 if (IsEnableAutoMode)
                 {
-                    this.mnuAtuoMode.Enabled = true;
+                    this.mnuAutoMode.Enabled = true;
                 }
                 else
                 {
-                    this.mnuAtuoMode.Enabled = false;  //選擇複合模式，無自動模式
+                    this.mnuAutoMode.Enabled = false;  //選擇複合模式，無自動模式
                 }
 
             }
