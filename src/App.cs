@@ -25,8 +25,7 @@ namespace PRITAZA
         {
             string[] args = new string[eventArgs.CommandLine.Count];
             eventArgs.CommandLine.CopyTo(args, 0);
-            object[] objArray1 = new object[] { base.MainForm, args };
-            base.MainForm.Invoke(new frmMain.ProcessParametersDelegate(((frmMain) base.MainForm).ProcessParameters), objArray1);
+            base.MainForm.Invoke(new frmMain.ProcessParametersDelegate(((frmMain) base.MainForm).ProcessParameters), new object[] { base.MainForm, args });
         }
     }
 }

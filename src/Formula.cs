@@ -1,8 +1,4 @@
 using System;
-using System.CodeDom;
-using DataGridViewNumericUpDownElements;
-using System.Windows.Forms;
-using THCSCommon;
 
 namespace PRITAZA
 {
@@ -78,9 +74,9 @@ namespace PRITAZA
         ///     计算15分钟流率
         /// </summary>
         public double q15(double pm, double um, double q60, double phf, double directionCoefficient,
-            bool daulLaneSelected, bool mixedLaneSelected)
+            bool dualLaneSelected, bool mixedLaneSelected)
         {
-            if(daulLaneSelected)
+            if(dualLaneSelected)
                 {
                     return ((1 - pm/100)*q60* directionCoefficient + pm/100*um/100*q60* directionCoefficient)/
                            phf;
@@ -135,7 +131,7 @@ namespace PRITAZA
 
         public double u(double v, double speedLimit)
         {
-            return (double) (v/speedLimit);
+            return v/speedLimit;
         }
 
         public double pm2(double pm, double um)
