@@ -87,7 +87,7 @@ namespace PRITAZA
                     if (slopes.Count != 0)
                     {
                         FillInDataToGridView(true);
-                        btn2.PerformClick();
+                        btnSlope.PerformClick();
                         cboCount.SelectedIndex = slopes.Count;
                     }
                     labNote.Visible = true;
@@ -108,10 +108,10 @@ namespace PRITAZA
                     {
                         try
                         {
-                            if (isInitialization) dgv2.Rows.Add();
-                            dgv2.Rows[index].Cells[0].Value = index + 1;
-                            dgv2.Rows[index].Cells[1].Value = item.start;
-                            dgv2.Rows[index].Cells[2].Value = item.elevation;
+                            if (isInitialization) dgvElevation.Rows.Add();
+                            dgvElevation.Rows[index].Cells[0].Value = index + 1;
+                            dgvElevation.Rows[index].Cells[1].Value = item.start;
+                            dgvElevation.Rows[index].Cells[2].Value = item.elevation;
                             index++;
                         }
                         catch
@@ -126,11 +126,11 @@ namespace PRITAZA
                     {
                         try
                         {
-                            if (isInitialization) dgv1.Rows.Add();
-                            dgv1.Rows[index].Cells[0].Value = index + 1;
-                            dgv1.Rows[index].Cells[1].Value = item.start;
-                            dgv1.Rows[index].Cells[2].Value = item.end;
-                            dgv1.Rows[index].Cells[3].Value = item.slope;
+                            if (isInitialization) dgvSlope.Rows.Add();
+                            dgvSlope.Rows[index].Cells[0].Value = index + 1;
+                            dgvSlope.Rows[index].Cells[1].Value = item.start;
+                            dgvSlope.Rows[index].Cells[2].Value = item.end;
+                            dgvSlope.Rows[index].Cells[3].Value = item.slope;
                             index++;
                         }
                         catch
@@ -155,7 +155,7 @@ namespace PRITAZA
         }
 
         /// <summary>
-        /// when click btn1 or btn2 , need to anchor cboCount's item
+        /// when click btnElevation or btnSlope , need to anchor cboCount's item
         /// </summary>
         public void AnchorCboBoxSelectedIndex()
         {
@@ -183,23 +183,23 @@ namespace PRITAZA
             Button btn = (Button)sender;
             btn.BackColor = Color.FromArgb(255, 128, 128);
 
-            if (btn == btn1)
+            if (btn == btnElevation)
             {
                 slopeSelection = SlopeSelection.Elevation;
-                btn2.BackColor = Color.White;
+                btnSlope.BackColor = Color.White;
                 panel2.Visible = true;
                 panel4.Visible = false;
                 labNote.Visible = false;
-                cboCount.Text = dgv2.RowCount.ToString();
+                cboCount.Text = dgvElevation.RowCount.ToString();
             }
             else
             {
                 slopeSelection = SlopeSelection.Slope;
-                btn1.BackColor = Color.White;
+                btnElevation.BackColor = Color.White;
                 panel4.Visible = true;
                 panel2.Visible = false;
                 labNote.Visible = true;
-                cboCount.Text = dgv1.RowCount.ToString();
+                cboCount.Text = dgvSlope.RowCount.ToString();
             }
 
             /* anchor cboCount's item*/
@@ -218,7 +218,7 @@ namespace PRITAZA
             {
                 case SlopeSelection.Elevation:
                     elevations.Clear();
-                    foreach (DataGridViewRow item in dgv2.Rows)
+                    foreach (DataGridViewRow item in dgvElevation.Rows)
                     {
                         try
                         {
@@ -230,18 +230,18 @@ namespace PRITAZA
                         catch { }
 
                     }
-                    dgv2.Rows.Clear();
+                    dgvElevation.Rows.Clear();
 
                     if (count > 0)
                     {
                         for (int index = 1; index <= count; index++)
                         {
-                            dgv2.Rows.Add();
-                            dgv2.Rows[index - 1].Cells[0].Value = index;
+                            dgvElevation.Rows.Add();
+                            dgvElevation.Rows[index - 1].Cells[0].Value = index;
                         }
 
-                        dgv2.Rows[0].Cells[1].Value = 0;
-                        dgv2.Rows[0].Cells[1].ReadOnly = true;
+                        dgvElevation.Rows[0].Cells[1].Value = 0;
+                        dgvElevation.Rows[0].Cells[1].ReadOnly = true;
                     }
 
                     FillInDataToGridView(false);
@@ -249,7 +249,7 @@ namespace PRITAZA
                     break;
                 case SlopeSelection.Slope:
                     slopes.Clear();
-                    foreach (DataGridViewRow item in dgv1.Rows)
+                    foreach (DataGridViewRow item in dgvSlope.Rows)
                     {
 
                         try
@@ -264,19 +264,19 @@ namespace PRITAZA
                         }
                         catch { }
                     }
-                    dgv1.Rows.Clear();
+                    dgvSlope.Rows.Clear();
 
                     if (count > 0)
                     {
                         for (int index = 1; index <= count; index++)
                         {
-                            dgv1.Rows.Add();
-                            dgv1.Rows[index - 1].Cells[0].Value = index;
-                            dgv1.Rows[index - 1].Cells[3].Value = 0;
+                            dgvSlope.Rows.Add();
+                            dgvSlope.Rows[index - 1].Cells[0].Value = index;
+                            dgvSlope.Rows[index - 1].Cells[3].Value = 0;
                         }
 
-                        dgv1.Rows[0].Cells[1].Value = 0;
-                        dgv1.Rows[0].Cells[1].ReadOnly = true;
+                        dgvSlope.Rows[0].Cells[1].Value = 0;
+                        dgvSlope.Rows[0].Cells[1].ReadOnly = true;
                     }
 
                     FillInDataToGridView(false);
@@ -309,7 +309,7 @@ namespace PRITAZA
                 {
                     case SlopeSelection.Elevation:
 
-                        foreach (DataGridViewRow item in dgv2.Rows)
+                        foreach (DataGridViewRow item in dgvElevation.Rows)
                         {
                             double start = double.Parse(item.Cells[1].Value.ToString());
                             double elevation = double.Parse(item.Cells[2].Value.ToString());
@@ -338,7 +338,7 @@ namespace PRITAZA
                     case SlopeSelection.Slope:
 
                         double previousEnd = 0;
-                        foreach (DataGridViewRow item in dgv1.Rows)
+                        foreach (DataGridViewRow item in dgvSlope.Rows)
                         {
                             double start = double.Parse(item.Cells[1].Value.ToString());
                             double end = double.Parse(item.Cells[2].Value.ToString());
@@ -446,14 +446,14 @@ namespace PRITAZA
             ComponentResourceManager resources = new ComponentResourceManager(typeof(Selection4));
             DataGridViewCellStyle dataGridViewCellStyle1 = new DataGridViewCellStyle();
             DataGridViewCellStyle dataGridViewCellStyle2 = new DataGridViewCellStyle();
-            this.btn1 = new Button();
-            this.btn2 = new Button();
+            this.btnElevation = new Button();
+            this.btnSlope = new Button();
             this.panel1 = new Panel();
             this.labNote = new Label();
             this.panel4 = new Panel();
-            this.dgv1 = new DataGridView();
+            this.dgvSlope = new DataGridView();
             this.panel2 = new Panel();
-            this.dgv2 = new DataGridView();
+            this.dgvElevation = new DataGridView();
             this.cboCount = new ComboBox();
             this.label2 = new Label();
             this.btnConfirm = new Button();
@@ -466,27 +466,27 @@ namespace PRITAZA
             this.dataGridViewNumericUpDownColumn3 = new DataGridViewNumericUpDownElements.DataGridViewNumericUpDownColumn();
             this.panel1.SuspendLayout();
             this.panel4.SuspendLayout();
-            ((ISupportInitialize)(this.dgv1)).BeginInit();
+            ((ISupportInitialize)(this.dgvSlope)).BeginInit();
             this.panel2.SuspendLayout();
-            ((ISupportInitialize)(this.dgv2)).BeginInit();
+            ((ISupportInitialize)(this.dgvElevation)).BeginInit();
             this.SuspendLayout();
             // 
-            // btn1
+            // btnElevation
             // 
-            this.btn1.BackColor = Color.FromArgb(255, 128, 128);
-            resources.ApplyResources(this.btn1, "btn1");
-            this.btn1.Name = "btn1";
-            this.btn1.Tag = "Press";
-            this.btn1.UseVisualStyleBackColor = false;
-            this.btn1.Click += new EventHandler(this.btns_Click);
+            this.btnElevation.BackColor = Color.FromArgb(255, 128, 128);
+            resources.ApplyResources(this.btnElevation, "btnElevation");
+            this.btnElevation.Name = "btnElevation";
+            this.btnElevation.Tag = "Press";
+            this.btnElevation.UseVisualStyleBackColor = false;
+            this.btnElevation.Click += new EventHandler(this.btns_Click);
             // 
-            // btn2
+            // btnSlope
             // 
-            this.btn2.BackColor = Color.White;
-            resources.ApplyResources(this.btn2, "btn2");
-            this.btn2.Name = "btn2";
-            this.btn2.UseVisualStyleBackColor = false;
-            this.btn2.Click += new EventHandler(this.btns_Click);
+            this.btnSlope.BackColor = Color.White;
+            resources.ApplyResources(this.btnSlope, "btnSlope");
+            this.btnSlope.Name = "btnSlope";
+            this.btnSlope.UseVisualStyleBackColor = false;
+            this.btnSlope.Click += new EventHandler(this.btns_Click);
             // 
             // panel1
             // 
@@ -506,47 +506,47 @@ namespace PRITAZA
             // 
             // panel4
             // 
-            this.panel4.Controls.Add(this.dgv1);
+            this.panel4.Controls.Add(this.dgvSlope);
             resources.ApplyResources(this.panel4, "panel4");
             this.panel4.Name = "panel4";
             // 
-            // dgv1
+            // dgvSlope
             // 
-            this.dgv1.AllowUserToAddRows = false;
-            this.dgv1.AllowUserToResizeColumns = false;
-            this.dgv1.AllowUserToResizeRows = false;
-            this.dgv1.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
-            this.dgv1.Columns.AddRange(new DataGridViewColumn[] {
+            this.dgvSlope.AllowUserToAddRows = false;
+            this.dgvSlope.AllowUserToResizeColumns = false;
+            this.dgvSlope.AllowUserToResizeRows = false;
+            this.dgvSlope.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.dgvSlope.Columns.AddRange(new DataGridViewColumn[] {
             this.colNo,
             this.Column1,
             this.Column2,
             this.Column3});
-            resources.ApplyResources(this.dgv1, "dgv1");
-            this.dgv1.Name = "dgv1";
-            this.dgv1.RowHeadersVisible = false;
-            this.dgv1.RowTemplate.Height = 24;
+            resources.ApplyResources(this.dgvSlope, "dgvSlope");
+            this.dgvSlope.Name = "dgvSlope";
+            this.dgvSlope.RowHeadersVisible = false;
+            this.dgvSlope.RowTemplate.Height = 24;
             // 
             // panel2
             // 
-            this.panel2.Controls.Add(this.dgv2);
+            this.panel2.Controls.Add(this.dgvElevation);
             resources.ApplyResources(this.panel2, "panel2");
             this.panel2.Name = "panel2";
             // 
-            // dgv2
+            // dgvElevation
             // 
-            this.dgv2.AllowUserToAddRows = false;
-            this.dgv2.AllowUserToDeleteRows = false;
-            this.dgv2.AllowUserToResizeColumns = false;
-            this.dgv2.AllowUserToResizeRows = false;
-            this.dgv2.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
-            this.dgv2.Columns.AddRange(new DataGridViewColumn[] {
+            this.dgvElevation.AllowUserToAddRows = false;
+            this.dgvElevation.AllowUserToDeleteRows = false;
+            this.dgvElevation.AllowUserToResizeColumns = false;
+            this.dgvElevation.AllowUserToResizeRows = false;
+            this.dgvElevation.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.dgvElevation.Columns.AddRange(new DataGridViewColumn[] {
             this.dataGridViewTextBoxColumn1,
             this.dataGridViewNumericUpDownColumn2,
             this.dataGridViewNumericUpDownColumn3});
-            resources.ApplyResources(this.dgv2, "dgv2");
-            this.dgv2.Name = "dgv2";
-            this.dgv2.RowHeadersVisible = false;
-            this.dgv2.RowTemplate.Height = 24;
+            resources.ApplyResources(this.dgvElevation, "dgvElevation");
+            this.dgvElevation.Name = "dgvElevation";
+            this.dgvElevation.RowHeadersVisible = false;
+            this.dgvElevation.RowTemplate.Height = 24;
             // 
             // cboCount
             // 
@@ -643,8 +643,8 @@ namespace PRITAZA
             this.AutoScaleMode = AutoScaleMode.Font;
             this.Controls.Add(this.btnConfirm);
             this.Controls.Add(this.panel1);
-            this.Controls.Add(this.btn1);
-            this.Controls.Add(this.btn2);
+            this.Controls.Add(this.btnElevation);
+            this.Controls.Add(this.btnSlope);
             this.MaximizeBox = false;
             this.Name = "Selection4";
             this.ShowIcon = false;
@@ -652,21 +652,21 @@ namespace PRITAZA
             this.panel1.ResumeLayout(false);
             this.panel1.PerformLayout();
             this.panel4.ResumeLayout(false);
-            ((ISupportInitialize)(this.dgv1)).EndInit();
+            ((ISupportInitialize)(this.dgvSlope)).EndInit();
             this.panel2.ResumeLayout(false);
-            ((ISupportInitialize)(this.dgv2)).EndInit();
+            ((ISupportInitialize)(this.dgvElevation)).EndInit();
             this.ResumeLayout(false);
         }
 
-        private Button btn1;
-        private Button btn2;
+        private Button btnElevation;
+        private Button btnSlope;
         private Panel panel1;
         private ComboBox cboCount;
         private Label label2;
         private Panel panel2;
-        private DataGridView dgv1;
+        private DataGridView dgvSlope;
         private Panel panel4;
-        private DataGridView dgv2;
+        private DataGridView dgvElevation;
         private Button btnConfirm;
         private Label labNote;
         private DataGridViewTextBoxColumn colNo;

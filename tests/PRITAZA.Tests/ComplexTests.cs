@@ -67,9 +67,9 @@ namespace PRITAZA.Tests
                 Ui.Modal(() => Ui.Click(f, "btnSlopeRight"), w =>
                 {
                     if (!(w is Selection4)) return;
-                    Ui.Click(w, "btn2");
+                    Ui.Click(w, "btnSlope");
                     Get<ComboBox>(w, "cboCount").SelectedIndex = 1;
-                    Get<DataGridView>(w, "dgv1").Rows[0].SetValues(1, 0m, 1.5m, -2.5m);
+                    Get<DataGridView>(w, "dgvSlope").Rows[0].SetValues(1, 0m, 1.5m, -2.5m);
                     Ui.Click(w, "btnConfirm");
                 });
                 Slope slope = f.slopeRight.Single();
@@ -121,7 +121,7 @@ namespace PRITAZA.Tests
                 messages = ConfirmTwice<Selection4>(f, "btnSlopeRight", w =>
                 {
                     Get<ComboBox>(w, "cboCount").SelectedIndex = 2;
-                    Get<DataGridView>(w, "dgv1").Rows[1].SetValues(2, 0.5m, 1.2m, 2m);
+                    Get<DataGridView>(w, "dgvSlope").Rows[1].SetValues(2, 0.5m, 1.2m, 2m);
                 });
                 Assert.Equal(2, messages.Count(m => m.StartsWith("Initial point")));
                 Assert.Equal(4.5, f.slopeRight.Single().slope);
@@ -131,7 +131,7 @@ namespace PRITAZA.Tests
                 f.elevationLeft.Add(new Elevation(1, 110));
                 messages = ConfirmTwice<Selection4>(f, "btnSlopeLeft", w =>
                 {
-                    Ui.Click(w, "btn2");
+                    Ui.Click(w, "btnSlope");
                     Get<ComboBox>(w, "cboCount").SelectedIndex = 1;
                 });
                 Assert.Equal(new[] { "Please check the advance setting.", "Please check the advance setting." }, messages);
