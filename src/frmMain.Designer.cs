@@ -61,7 +61,7 @@ namespace PRITAZA
             this.toolStripMenuItem5 = new System.Windows.Forms.ToolStripSeparator();
             this.mnuManualMode = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuAutoMode = new System.Windows.Forms.ToolStripMenuItem();
-            this.說明HToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripMenuItem_Help = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuHelp = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuHelpIndex = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator3 = new System.Windows.Forms.ToolStripSeparator();
@@ -181,7 +181,7 @@ namespace PRITAZA
             this.toolStripMenuItem_File,
             this.toolStripMenuItem_View,
             this.toolStripMenuItem_Mode,
-            this.說明HToolStripMenuItem});
+            this.toolStripMenuItem_Help});
             resources.ApplyResources(this.mnuMain, "mnuMain");
             this.mnuMain.Name = "mnuMain";
             // 
@@ -380,15 +380,15 @@ namespace PRITAZA
             resources.ApplyResources(this.mnuAutoMode, "mnuAutoMode");
             this.mnuAutoMode.Click += new System.EventHandler(this.mnuAutoMode_Click);
             // 
-            // 說明HToolStripMenuItem
+            // toolStripMenuItem_Help
             // 
-            this.說明HToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.toolStripMenuItem_Help.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.mnuHelp,
             this.mnuHelpIndex,
             this.toolStripSeparator3,
             this.mnuAbout});
-            this.說明HToolStripMenuItem.Name = "說明HToolStripMenuItem";
-            resources.ApplyResources(this.說明HToolStripMenuItem, "說明HToolStripMenuItem");
+            this.toolStripMenuItem_Help.Name = "toolStripMenuItem_Help";
+            resources.ApplyResources(this.toolStripMenuItem_Help, "toolStripMenuItem_Help");
             // 
             // mnuHelp
             // 
@@ -483,7 +483,7 @@ namespace PRITAZA
         private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem_Mode;
         private System.Windows.Forms.ToolStripMenuItem mnuManualMode;
         private System.Windows.Forms.ToolStripMenuItem mnuAutoMode;
-        private System.Windows.Forms.ToolStripMenuItem 說明HToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem_Help;
         private System.Windows.Forms.ToolStripMenuItem mnuHelp;
         private System.Windows.Forms.ToolStripMenuItem mnuHelpIndex;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator3;
